@@ -1378,9 +1378,17 @@ namespace BelveZa.Page
                     {
                         // Get blue lightfilter to off
                         radioButton_bulelight_off.IsChecked = true;
-                        slider_brightness.Value = restore_Brightness;
-                        slider_Contrast.Value = restore_Contrast;
                     }
+                }
+
+                // Brightness and contrast follow their own support flags. They are restored
+                // whenever no filter level (1 to 4) is restored, which pushes its own presets.
+                if (restore_BlightlightLevel < 1 || restore_BlightlightLevel > 4)
+                {
+                    if (QueryUIProfile.Brightness.IsSupport == true)
+                        slider_brightness.Value = restore_Brightness;
+                    if (QueryUIProfile.Contrast.IsSupport == true)
+                        slider_Contrast.Value = restore_Contrast;
                 }
 
                 if (QueryUIProfile.Saturation.IsSupport == true)
