@@ -55,6 +55,7 @@ namespace BelveZa.Page
             background_QuerryMCCSforSystemSetting.DoWork += new DoWorkEventHandler(background_QuerryMCCSforSystemSetting_working);
             background_QuerryMCCSforSystemSetting.RunWorkerCompleted += new RunWorkerCompletedEventHandler(background_QuerryMCCSforSystemSetting_WorkerCompleted);
             background_QuerryMCCSforSystemSetting.WorkerSupportsCancellation = true;
+            this.Closed += WindowSetting_Closed;
             showAppInfo();
             image_waiting_gif_Alririo.Visibility = Visibility.Hidden; image_waiting_gif_Alririo.IsEnabled = false;
         }
@@ -529,6 +530,15 @@ namespace BelveZa.Page
                 Grid_systemsettin_GUI.Opacity = 1;
             });
         }
+        /// <summary>
+        /// Runs on every close: the close button and MainWindow's close on a display change. The
+        /// updater's events are static and would otherwise keep the closed window alive.
+        /// </summary>
+        private void WindowSetting_Closed(object sender, EventArgs e)
+        {
+            AutoUpdater.ServerStateChanged -= ShowWaitingUI;
+            AutoUpdater.UpdateFormCloseChanged -= Reback_MainPage;
+        }
         private void button_CheckUpdate_Click(object sender, RoutedEventArgs e)
         {
             button_Restore.IsEnabled = false;
@@ -541,8 +551,10 @@ namespace BelveZa.Page
             // always-on-top toggle.
             AutoUpdater.SetFormOwner(this);
             AutoUpdater.Start("https://updates.example/supportfiles/MonitorWidget_version.xml");
-            // Handlers are added on every click, so each later click adds another ShowWaitingUI
-            // and Reback_MainPage subscription.
+            // The updater's events are static: the handlers are removed before they are added, so
+            // each window keeps one ShowWaitingUI and one Reback_MainPage subscription.
+            AutoUpdater.ServerStateChanged -= ShowWaitingUI;
+            AutoUpdater.UpdateFormCloseChanged -= Reback_MainPage;
             AutoUpdater.ServerStateChanged += ShowWaitingUI;
             AutoUpdater.UpdateFormCloseChanged += Reback_MainPage;
             AutoUpdater.SetIsTopmost((bool)Toggle_AlwaysOnTop.IsChecked);
