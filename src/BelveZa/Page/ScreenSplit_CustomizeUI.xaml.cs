@@ -1,0 +1,13 @@
+namespace BelveZa.Page
+{
+    /// <summary>
+    /// The page Customize_Page_Show navigates to, in its plainest form: nothing calls it yet.
+    /// </summary>
+    public partial class ScreenSplit_CustomizeUI : System.Windows.Controls.Page
+    {
+        public ScreenSplit_CustomizeUI()
+        {
+            InitializeComponent();
+        }
+    }
+}
