@@ -1493,32 +1493,14 @@ namespace WelmeTo {
             case 1:
             this.BelveZa = ((WelmeTo.MainWindow)(target));
             
-            #line 18 "..\..\FrontEndPage\MainWindow.xaml"
-            this.BelveZa.Activated += new System.EventHandler(this.BelveZa_Activated);
-            
-            #line default
-            #line hidden
-            
-            #line 18 "..\..\FrontEndPage\MainWindow.xaml"
-            this.BelveZa.Deactivated += new System.EventHandler(this.BelveZa_Deactivated);
-            
-            #line default
-            #line hidden
-            
-            #line 19 "..\..\FrontEndPage\MainWindow.xaml"
-            this.BelveZa.LocationChanged += new System.EventHandler(this.BelveZa_LocationChanged);
-            
-            #line default
-            #line hidden
-            
-            #line 20 "..\..\FrontEndPage\MainWindow.xaml"
-            this.BelveZa.SizeChanged += new System.Windows.SizeChangedEventHandler(this.BelveZa_SizeChanged);
+            #line 21 "..\..\FrontEndPage\MainWindow.xaml"
+            this.BelveZa.PreviewMouseLeftButtonDown += new System.Windows.Input.MouseButtonEventHandler(this.Move_MouseMove);
             
             #line default
             #line hidden
             
             #line 21 "..\..\FrontEndPage\MainWindow.xaml"
-            this.BelveZa.PreviewMouseLeftButtonDown += new System.Windows.Input.MouseButtonEventHandler(this.BelveZa_PreviewMouseLeftButtonDown);
+            this.BelveZa.Closing += new System.ComponentModel.CancelEventHandler(this.Window_Closing);
             
             #line default
             #line hidden
@@ -1527,13 +1509,19 @@ namespace WelmeTo {
             this.MainPage_Grid = ((System.Windows.Controls.Grid)(target));
             
             #line 31 "..\..\FrontEndPage\MainWindow.xaml"
-            this.MainPage_Grid.PreviewKeyDown += new System.Windows.Input.KeyEventHandler(this.MainPage_Grid_PreviewKeyDown);
+            this.MainPage_Grid.PreviewKeyDown += new System.Windows.Input.KeyEventHandler(this.BelveZa_KeyDown);
             
             #line default
             #line hidden
             return;
             case 3:
             this.tabControl_MainPage = ((System.Windows.Controls.TabControl)(target));
+            
+            #line 32 "..\..\FrontEndPage\MainWindow.xaml"
+            this.tabControl_MainPage.SelectionChanged += new System.Windows.Controls.SelectionChangedEventHandler(this.TabControl_SelectionChanged);
+            
+            #line default
+            #line hidden
             return;
             case 4:
             this.Game_view = ((System.Windows.Controls.TabItem)(target));
@@ -1545,19 +1533,7 @@ namespace WelmeTo {
             this.button_mode5 = ((System.Windows.Controls.Button)(target));
             
             #line 44 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode5.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_mode5_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 44 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode5.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_mode5_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 45 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode5.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_mode5_MouseLeave);
+            this.button_mode5.Click += new System.Windows.RoutedEventHandler(this.button_Standard_Click);
             
             #line default
             #line hidden
@@ -1566,19 +1542,7 @@ namespace WelmeTo {
             this.button_mode6 = ((System.Windows.Controls.Button)(target));
             
             #line 59 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode6.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_mode6_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 59 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode6.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_mode6_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 60 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode6.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_mode6_MouseLeave);
+            this.button_mode6.Click += new System.Windows.RoutedEventHandler(this.button_graphic_Click);
             
             #line default
             #line hidden
@@ -1587,19 +1551,7 @@ namespace WelmeTo {
             this.button_mode8 = ((System.Windows.Controls.Button)(target));
             
             #line 74 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode8.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_mode8_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 74 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode8.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_mode8_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 75 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode8.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_mode8_MouseLeave);
+            this.button_mode8.Click += new System.Windows.RoutedEventHandler(this.button_Movie_Click);
             
             #line default
             #line hidden
@@ -1608,19 +1560,7 @@ namespace WelmeTo {
             this.button_mode7 = ((System.Windows.Controls.Button)(target));
             
             #line 89 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode7.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_mode7_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 89 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode7.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_mode7_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 90 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode7.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_mode7_MouseLeave);
+            this.button_mode7.Click += new System.Windows.RoutedEventHandler(this.button_ECO_Click);
             
             #line default
             #line hidden
@@ -1629,19 +1569,7 @@ namespace WelmeTo {
             this.button_AdvanceSetting = ((System.Windows.Controls.Button)(target));
             
             #line 104 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_AdvanceSetting.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_AdvanceSetting_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 104 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_AdvanceSetting.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_AdvanceSetting_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 105 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_AdvanceSetting.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_AdvanceSetting_MouseLeave);
+            this.button_AdvanceSetting.Click += new System.Windows.RoutedEventHandler(this.button_AdvanceSetting_Click);
             
             #line default
             #line hidden
@@ -1668,19 +1596,7 @@ namespace WelmeTo {
             this.button_mode4 = ((System.Windows.Controls.Button)(target));
             
             #line 160 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode4.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_mode4_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 160 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode4.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_mode4_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 161 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode4.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_mode4_MouseLeave);
+            this.button_mode4.Click += new System.Windows.RoutedEventHandler(this.button_User_Click);
             
             #line default
             #line hidden
@@ -1692,7 +1608,7 @@ namespace WelmeTo {
             this.button_Export_User = ((System.Windows.Controls.Button)(target));
             
             #line 190 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_Export_User.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_Export_User_PreviewMouseDown);
+            this.button_Export_User.Click += new System.Windows.RoutedEventHandler(this.button_user_Export_XML_Click);
             
             #line default
             #line hidden
@@ -1701,7 +1617,7 @@ namespace WelmeTo {
             this.button_Import_User = ((System.Windows.Controls.Button)(target));
             
             #line 205 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_Import_User.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_Import_User_PreviewMouseDown);
+            this.button_Import_User.Click += new System.Windows.RoutedEventHandler(this.button_user_Import_XML_Click);
             
             #line default
             #line hidden
@@ -1713,7 +1629,7 @@ namespace WelmeTo {
             this.button_enable_user_expander = ((System.Windows.Controls.Button)(target));
             
             #line 234 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_enable_user_expander.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_enable_user_expander_PreviewMouseDown);
+            this.button_enable_user_expander.Click += new System.Windows.RoutedEventHandler(this.button_enable_user_expander_Click);
             
             #line default
             #line hidden
@@ -1725,19 +1641,7 @@ namespace WelmeTo {
             this.button_mode3 = ((System.Windows.Controls.Button)(target));
             
             #line 267 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode3.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_mode3_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 267 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode3.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_mode3_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 268 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode3.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_mode3_MouseLeave);
+            this.button_mode3.Click += new System.Windows.RoutedEventHandler(this.button_game3_Click);
             
             #line default
             #line hidden
@@ -1746,7 +1650,7 @@ namespace WelmeTo {
             this.button_enable_game3_expander = ((System.Windows.Controls.Button)(target));
             
             #line 282 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_enable_game3_expander.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_enable_game3_expander_PreviewMouseDown);
+            this.button_enable_game3_expander.Click += new System.Windows.RoutedEventHandler(this.button_enable_game3_expander_Click);
             
             #line default
             #line hidden
@@ -1758,7 +1662,7 @@ namespace WelmeTo {
             this.button_Export_Game3 = ((System.Windows.Controls.Button)(target));
             
             #line 312 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_Export_Game3.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_Export_Game3_PreviewMouseDown);
+            this.button_Export_Game3.Click += new System.Windows.RoutedEventHandler(this.button_Game3_Export_XML_Click);
             
             #line default
             #line hidden
@@ -1767,7 +1671,7 @@ namespace WelmeTo {
             this.button_Import_Game3 = ((System.Windows.Controls.Button)(target));
             
             #line 327 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_Import_Game3.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_Import_Game3_PreviewMouseDown);
+            this.button_Import_Game3.Click += new System.Windows.RoutedEventHandler(this.button_Game3_Import_XML_Click);
             
             #line default
             #line hidden
@@ -1785,19 +1689,7 @@ namespace WelmeTo {
             this.button_mode2 = ((System.Windows.Controls.Button)(target));
             
             #line 389 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode2.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_mode2_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 389 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode2.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_mode2_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 390 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode2.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_mode2_MouseLeave);
+            this.button_mode2.Click += new System.Windows.RoutedEventHandler(this.button_game2_Click);
             
             #line default
             #line hidden
@@ -1806,7 +1698,7 @@ namespace WelmeTo {
             this.button_enable_game2_expander = ((System.Windows.Controls.Button)(target));
             
             #line 404 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_enable_game2_expander.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_enable_game2_expander_PreviewMouseDown);
+            this.button_enable_game2_expander.Click += new System.Windows.RoutedEventHandler(this.button_enable_game2_expander_Click);
             
             #line default
             #line hidden
@@ -1818,7 +1710,7 @@ namespace WelmeTo {
             this.button_Export_Game2 = ((System.Windows.Controls.Button)(target));
             
             #line 434 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_Export_Game2.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_Export_Game2_PreviewMouseDown);
+            this.button_Export_Game2.Click += new System.Windows.RoutedEventHandler(this.button_Game2_Export_XML_Click);
             
             #line default
             #line hidden
@@ -1827,7 +1719,7 @@ namespace WelmeTo {
             this.button_Import_Game2 = ((System.Windows.Controls.Button)(target));
             
             #line 449 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_Import_Game2.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_Import_Game2_PreviewMouseDown);
+            this.button_Import_Game2.Click += new System.Windows.RoutedEventHandler(this.button_Game2_Import_XML_Click);
             
             #line default
             #line hidden
@@ -1845,19 +1737,7 @@ namespace WelmeTo {
             this.button_mode1 = ((System.Windows.Controls.Button)(target));
             
             #line 511 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode1.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_mode1_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 511 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode1.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_mode1_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 512 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode1.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_mode1_MouseLeave);
+            this.button_mode1.Click += new System.Windows.RoutedEventHandler(this.button_game1_Click);
             
             #line default
             #line hidden
@@ -1866,7 +1746,7 @@ namespace WelmeTo {
             this.button_enable_game1_expander = ((System.Windows.Controls.Button)(target));
             
             #line 526 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_enable_game1_expander.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_enable_game1_expander_PreviewMouseDown);
+            this.button_enable_game1_expander.Click += new System.Windows.RoutedEventHandler(this.button_enable_game1_expander_Click);
             
             #line default
             #line hidden
@@ -1878,7 +1758,7 @@ namespace WelmeTo {
             this.button_Export_Game1 = ((System.Windows.Controls.Button)(target));
             
             #line 556 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_Export_Game1.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_Export_Game1_PreviewMouseDown);
+            this.button_Export_Game1.Click += new System.Windows.RoutedEventHandler(this.button_Game1_Export_XML_Click);
             
             #line default
             #line hidden
@@ -1887,7 +1767,7 @@ namespace WelmeTo {
             this.button_Import_Game1 = ((System.Windows.Controls.Button)(target));
             
             #line 571 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_Import_Game1.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_Import_Game1_PreviewMouseDown);
+            this.button_Import_Game1.Click += new System.Windows.RoutedEventHandler(this.button_Game1_Import_XML_Click);
             
             #line default
             #line hidden
@@ -1905,19 +1785,7 @@ namespace WelmeTo {
             this.button_mode10_sRGB = ((System.Windows.Controls.Button)(target));
             
             #line 665 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode10_sRGB.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_mode10_sRGB_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 665 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode10_sRGB.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_mode10_sRGB_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 666 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode10_sRGB.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_mode10_sRGB_MouseLeave);
+            this.button_mode10_sRGB.Click += new System.Windows.RoutedEventHandler(this.button_mode10_sRGB_Click);
             
             #line default
             #line hidden
@@ -1932,19 +1800,7 @@ namespace WelmeTo {
             this.button_mode13_reading = ((System.Windows.Controls.Button)(target));
             
             #line 728 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode13_reading.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_mode13_reading_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 728 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode13_reading.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_mode13_reading_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 729 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode13_reading.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_mode13_reading_MouseLeave);
+            this.button_mode13_reading.Click += new System.Windows.RoutedEventHandler(this.button_mode13_reading_Click);
             
             #line default
             #line hidden
@@ -1959,19 +1815,7 @@ namespace WelmeTo {
             this.button_mode12_HDR = ((System.Windows.Controls.Button)(target));
             
             #line 791 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode12_HDR.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_mode12_HDR_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 791 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode12_HDR.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_mode12_HDR_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 792 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode12_HDR.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_mode12_HDR_MouseLeave);
+            this.button_mode12_HDR.Click += new System.Windows.RoutedEventHandler(this.button_mode12_HDR_Click);
             
             #line default
             #line hidden
@@ -1986,19 +1830,7 @@ namespace WelmeTo {
             this.button_mode9_AdobeRGB = ((System.Windows.Controls.Button)(target));
             
             #line 854 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode9_AdobeRGB.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_mode9_AdobeRGB_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 854 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode9_AdobeRGB.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_mode9_AdobeRGB_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 855 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode9_AdobeRGB.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_mode9_AdobeRGB_MouseLeave);
+            this.button_mode9_AdobeRGB.Click += new System.Windows.RoutedEventHandler(this.button_mode9_AdobeRGB_Click);
             
             #line default
             #line hidden
@@ -2016,19 +1848,7 @@ namespace WelmeTo {
             this.button_mode10_sRGB2 = ((System.Windows.Controls.Button)(target));
             
             #line 935 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode10_sRGB2.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_mode10_sRGB2_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 935 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode10_sRGB2.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_mode10_sRGB2_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 936 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode10_sRGB2.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_mode10_sRGB2_MouseLeave);
+            this.button_mode10_sRGB2.Click += new System.Windows.RoutedEventHandler(this.button_mode10_sRGB2_Click);
             
             #line default
             #line hidden
@@ -2040,19 +1860,7 @@ namespace WelmeTo {
             this.button_mode11_Rec709 = ((System.Windows.Controls.Button)(target));
             
             #line 980 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode11_Rec709.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_mode11_Rec709_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 980 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode11_Rec709.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_mode11_Rec709_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 981 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode11_Rec709.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_mode11_Rec709_MouseLeave);
+            this.button_mode11_Rec709.Click += new System.Windows.RoutedEventHandler(this.button_mode11_Rec709_Click);
             
             #line default
             #line hidden
@@ -2067,19 +1875,7 @@ namespace WelmeTo {
             this.button_mode14_darkroom = ((System.Windows.Controls.Button)(target));
             
             #line 1043 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode14_darkroom.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_mode14_darkroom_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1043 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode14_darkroom.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_mode14_darkroom_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1044 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_mode14_darkroom.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_mode14_darkroom_MouseLeave);
+            this.button_mode14_darkroom.Click += new System.Windows.RoutedEventHandler(this.button_mode14_darkroom_Click);
             
             #line default
             #line hidden
@@ -2095,24 +1891,6 @@ namespace WelmeTo {
             return;
             case 70:
             this.button_EmptyMode1 = ((System.Windows.Controls.Button)(target));
-            
-            #line 1120 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_EmptyMode1.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_EmptyMode1_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1120 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_EmptyMode1.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_EmptyMode1_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1121 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_EmptyMode1.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_EmptyMode1_MouseLeave);
-            
-            #line default
-            #line hidden
             return;
             case 71:
             this.Grid_EmptyMode2 = ((System.Windows.Controls.Grid)(target));
@@ -2122,24 +1900,6 @@ namespace WelmeTo {
             return;
             case 73:
             this.button_EmptyMode2 = ((System.Windows.Controls.Button)(target));
-            
-            #line 1153 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_EmptyMode2.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_EmptyMode2_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1153 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_EmptyMode2.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_EmptyMode2_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1154 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_EmptyMode2.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_EmptyMode2_MouseLeave);
-            
-            #line default
-            #line hidden
             return;
             case 74:
             this.Grid_EmptyMode3 = ((System.Windows.Controls.Grid)(target));
@@ -2149,24 +1909,6 @@ namespace WelmeTo {
             return;
             case 76:
             this.button_EmptyMode3 = ((System.Windows.Controls.Button)(target));
-            
-            #line 1186 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_EmptyMode3.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_EmptyMode3_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1186 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_EmptyMode3.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_EmptyMode3_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1187 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_EmptyMode3.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_EmptyMode3_MouseLeave);
-            
-            #line default
-            #line hidden
             return;
             case 77:
             this.image_waiting_gif_Alririo = ((System.Windows.Controls.Image)(target));
@@ -2184,13 +1926,13 @@ namespace WelmeTo {
             this.Toggle_AppSync = ((System.Windows.Controls.Primitives.ToggleButton)(target));
             
             #line 1226 "..\..\FrontEndPage\MainWindow.xaml"
-            this.Toggle_AppSync.Checked += new System.Windows.RoutedEventHandler(this.Toggle_AppSync_Checked);
+            this.Toggle_AppSync.Checked += new System.Windows.RoutedEventHandler(this.checkBox_AppSync_Checked);
             
             #line default
             #line hidden
             
             #line 1229 "..\..\FrontEndPage\MainWindow.xaml"
-            this.Toggle_AppSync.Unchecked += new System.Windows.RoutedEventHandler(this.Toggle_AppSync_Unchecked);
+            this.Toggle_AppSync.Unchecked += new System.Windows.RoutedEventHandler(this.checkBox_AppSync_Unchecked);
             
             #line default
             #line hidden
@@ -2202,19 +1944,7 @@ namespace WelmeTo {
             this.button_AddApp = ((System.Windows.Controls.Button)(target));
             
             #line 1246 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_AddApp.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_AddApp_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1246 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_AddApp.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_AddApp_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1247 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_AddApp.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_AddApp_MouseLeave);
+            this.button_AddApp.Click += new System.Windows.RoutedEventHandler(this.button_AddApp_Click);
             
             #line default
             #line hidden
@@ -2238,13 +1968,13 @@ namespace WelmeTo {
             this.Toggle_ScreenSplit = ((System.Windows.Controls.Primitives.ToggleButton)(target));
             
             #line 1273 "..\..\FrontEndPage\MainWindow.xaml"
-            this.Toggle_ScreenSplit.Checked += new System.Windows.RoutedEventHandler(this.Toggle_ScreenSplit_Checked);
+            this.Toggle_ScreenSplit.Checked += new System.Windows.RoutedEventHandler(this.checkBox_ScreenSplit_Checked);
             
             #line default
             #line hidden
             
             #line 1277 "..\..\FrontEndPage\MainWindow.xaml"
-            this.Toggle_ScreenSplit.Unchecked += new System.Windows.RoutedEventHandler(this.Toggle_ScreenSplit_Unchecked);
+            this.Toggle_ScreenSplit.Unchecked += new System.Windows.RoutedEventHandler(this.checkBox_ScreenSplit_Unchecked);
             
             #line default
             #line hidden
@@ -2262,19 +1992,7 @@ namespace WelmeTo {
             this.button_ScreenSplit_0 = ((System.Windows.Controls.Button)(target));
             
             #line 1304 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_0.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_0_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1304 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_0.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_0_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1305 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_0.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_ScreenSplit_0_MouseLeave);
+            this.button_ScreenSplit_0.Click += new System.Windows.RoutedEventHandler(this.button_ScreenSplit_0_Click);
             
             #line default
             #line hidden
@@ -2286,19 +2004,7 @@ namespace WelmeTo {
             this.button_ScreenSplit_1 = ((System.Windows.Controls.Button)(target));
             
             #line 1327 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_1.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_1_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1327 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_1.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_1_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1328 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_1.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_ScreenSplit_1_MouseLeave);
+            this.button_ScreenSplit_1.Click += new System.Windows.RoutedEventHandler(this.button_ScreenSplit_1_Click);
             
             #line default
             #line hidden
@@ -2310,19 +2016,7 @@ namespace WelmeTo {
             this.button_ScreenSplit_2 = ((System.Windows.Controls.Button)(target));
             
             #line 1350 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_2.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_2_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1350 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_2.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_2_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1351 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_2.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_ScreenSplit_2_MouseLeave);
+            this.button_ScreenSplit_2.Click += new System.Windows.RoutedEventHandler(this.button_ScreenSplit_2_Click);
             
             #line default
             #line hidden
@@ -2334,19 +2028,7 @@ namespace WelmeTo {
             this.button_ScreenSplit_3 = ((System.Windows.Controls.Button)(target));
             
             #line 1373 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_3.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_3_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1373 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_3.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_3_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1374 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_3.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_ScreenSplit_3_MouseLeave);
+            this.button_ScreenSplit_3.Click += new System.Windows.RoutedEventHandler(this.button_ScreenSplit_3_Click);
             
             #line default
             #line hidden
@@ -2358,19 +2040,7 @@ namespace WelmeTo {
             this.button_ScreenSplit_4 = ((System.Windows.Controls.Button)(target));
             
             #line 1396 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_4.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_4_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1396 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_4.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_4_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1397 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_4.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_ScreenSplit_4_MouseLeave);
+            this.button_ScreenSplit_4.Click += new System.Windows.RoutedEventHandler(this.button_ScreenSplit_4_Click);
             
             #line default
             #line hidden
@@ -2382,19 +2052,7 @@ namespace WelmeTo {
             this.button_ScreenSplit_5 = ((System.Windows.Controls.Button)(target));
             
             #line 1419 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_5.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_5_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1419 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_5.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_5_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1420 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_5.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_ScreenSplit_5_MouseLeave);
+            this.button_ScreenSplit_5.Click += new System.Windows.RoutedEventHandler(this.button_ScreenSplit_5_Click);
             
             #line default
             #line hidden
@@ -2406,19 +2064,7 @@ namespace WelmeTo {
             this.button_ScreenSplit_6 = ((System.Windows.Controls.Button)(target));
             
             #line 1442 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_6.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_6_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1442 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_6.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_6_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1443 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_6.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_ScreenSplit_6_MouseLeave);
+            this.button_ScreenSplit_6.Click += new System.Windows.RoutedEventHandler(this.button_ScreenSplit_6_Click);
             
             #line default
             #line hidden
@@ -2430,19 +2076,7 @@ namespace WelmeTo {
             this.button_ScreenSplit_7 = ((System.Windows.Controls.Button)(target));
             
             #line 1465 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_7.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_7_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1465 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_7.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_7_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1466 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_7.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_ScreenSplit_7_MouseLeave);
+            this.button_ScreenSplit_7.Click += new System.Windows.RoutedEventHandler(this.button_ScreenSplit_7_Click);
             
             #line default
             #line hidden
@@ -2454,19 +2088,7 @@ namespace WelmeTo {
             this.button_ScreenSplit_8 = ((System.Windows.Controls.Button)(target));
             
             #line 1488 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_8.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_8_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1488 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_8.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_8_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1489 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_8.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_ScreenSplit_8_MouseLeave);
+            this.button_ScreenSplit_8.Click += new System.Windows.RoutedEventHandler(this.button_ScreenSplit_8_Click);
             
             #line default
             #line hidden
@@ -2478,19 +2100,7 @@ namespace WelmeTo {
             this.button_ScreenSplit_9 = ((System.Windows.Controls.Button)(target));
             
             #line 1511 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_9.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_9_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1511 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_9.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_9_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1512 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_9.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_ScreenSplit_9_MouseLeave);
+            this.button_ScreenSplit_9.Click += new System.Windows.RoutedEventHandler(this.button_ScreenSplit_9_Click);
             
             #line default
             #line hidden
@@ -2502,19 +2112,7 @@ namespace WelmeTo {
             this.button_ScreenSplit_10 = ((System.Windows.Controls.Button)(target));
             
             #line 1534 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_10.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_10_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1534 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_10.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_10_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1535 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_10.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_ScreenSplit_10_MouseLeave);
+            this.button_ScreenSplit_10.Click += new System.Windows.RoutedEventHandler(this.button_ScreenSplit_10_Click);
             
             #line default
             #line hidden
@@ -2526,19 +2124,7 @@ namespace WelmeTo {
             this.button_ScreenSplit_11 = ((System.Windows.Controls.Button)(target));
             
             #line 1557 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_11.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_11_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1557 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_11.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_11_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1558 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_11.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_ScreenSplit_11_MouseLeave);
+            this.button_ScreenSplit_11.Click += new System.Windows.RoutedEventHandler(this.button_ScreenSplit_11_Click);
             
             #line default
             #line hidden
@@ -2550,19 +2136,7 @@ namespace WelmeTo {
             this.button_ScreenSplit_12 = ((System.Windows.Controls.Button)(target));
             
             #line 1580 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_12.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_12_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1580 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_12.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_12_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1581 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_12.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_ScreenSplit_12_MouseLeave);
+            this.button_ScreenSplit_12.Click += new System.Windows.RoutedEventHandler(this.button_ScreenSplit_12_Click);
             
             #line default
             #line hidden
@@ -2574,19 +2148,7 @@ namespace WelmeTo {
             this.button_ScreenSplit_13 = ((System.Windows.Controls.Button)(target));
             
             #line 1603 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_13.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_13_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1603 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_13.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_13_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1604 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_13.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_ScreenSplit_13_MouseLeave);
+            this.button_ScreenSplit_13.Click += new System.Windows.RoutedEventHandler(this.button_ScreenSplit_13_Click);
             
             #line default
             #line hidden
@@ -2598,73 +2160,67 @@ namespace WelmeTo {
             this.button_ScreenSplit_Customize = ((System.Windows.Controls.Button)(target));
             
             #line 1633 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_Customize.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_Customize_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1633 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_Customize.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_ScreenSplit_Customize_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1634 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_ScreenSplit_Customize.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_ScreenSplit_Customize_MouseLeave);
+            this.button_ScreenSplit_Customize.Click += new System.Windows.RoutedEventHandler(this.button_ScreenSplit_Customize_Click);
             
             #line default
             #line hidden
             return;
             case 120:
             this.button_ShowPreview = ((System.Windows.Controls.Button)(target));
+            
+            #line 1653 "..\..\FrontEndPage\MainWindow.xaml"
+            this.button_ShowPreview.Click += new System.Windows.RoutedEventHandler(this.button_ShowPreview_Click);
+            
+            #line default
+            #line hidden
             return;
             case 121:
             this.textBox = ((System.Windows.Controls.TextBox)(target));
-            
-            #line 1656 "..\..\FrontEndPage\MainWindow.xaml"
-            this.textBox.TextChanged += new System.Windows.Controls.TextChangedEventHandler(this.textBox_TextChanged);
-            
-            #line default
-            #line hidden
             return;
             case 122:
             this.textBox_Copy3 = ((System.Windows.Controls.TextBox)(target));
-            
-            #line 1663 "..\..\FrontEndPage\MainWindow.xaml"
-            this.textBox_Copy3.TextChanged += new System.Windows.Controls.TextChangedEventHandler(this.textBox_Copy3_TextChanged);
-            
-            #line default
-            #line hidden
             return;
             case 123:
             this.textBox_Copy = ((System.Windows.Controls.TextBox)(target));
-            
-            #line 1671 "..\..\FrontEndPage\MainWindow.xaml"
-            this.textBox_Copy.TextChanged += new System.Windows.Controls.TextChangedEventHandler(this.textBox_Copy_TextChanged);
-            
-            #line default
-            #line hidden
             return;
             case 124:
             this.textBox_Copy2 = ((System.Windows.Controls.TextBox)(target));
+            return;
+            case 125:
+            this.comboBox_alririo_test = ((System.Windows.Controls.ComboBox)(target));
             
-            #line 1678 "..\..\FrontEndPage\MainWindow.xaml"
-            this.textBox_Copy2.TextChanged += new System.Windows.Controls.TextChangedEventHandler(this.textBox_Copy2_TextChanged);
+            #line 1691 "..\..\FrontEndPage\MainWindow.xaml"
+            this.comboBox_alririo_test.SelectionChanged += new System.Windows.Controls.SelectionChangedEventHandler(this.comboBox_SelectionChanged);
             
             #line default
             #line hidden
             return;
-            case 125:
-            this.comboBox_alririo_test = ((System.Windows.Controls.ComboBox)(target));
-            return;
             case 126:
             this.comboBox_alririo_test_category = ((System.Windows.Controls.ComboBox)(target));
+            
+            #line 1703 "..\..\FrontEndPage\MainWindow.xaml"
+            this.comboBox_alririo_test_category.SelectionChanged += new System.Windows.Controls.SelectionChangedEventHandler(this.comboBox_alririo_test_category_SelectionChanged);
+            
+            #line default
+            #line hidden
             return;
             case 127:
             this.comboBox_alririo_test_DPI = ((System.Windows.Controls.ComboBox)(target));
+            
+            #line 1706 "..\..\FrontEndPage\MainWindow.xaml"
+            this.comboBox_alririo_test_DPI.SelectionChanged += new System.Windows.Controls.SelectionChangedEventHandler(this.comboBox_alririo_test_DPI_SelectionChanged);
+            
+            #line default
+            #line hidden
             return;
             case 128:
             this.comboBox_alririo_test_multilanguage = ((System.Windows.Controls.ComboBox)(target));
+            
+            #line 1713 "..\..\FrontEndPage\MainWindow.xaml"
+            this.comboBox_alririo_test_multilanguage.SelectionChanged += new System.Windows.Controls.SelectionChangedEventHandler(this.comboBox_alririo_test_multilanguage_SelectionChanged);
+            
+            #line default
+            #line hidden
             return;
             case 129:
             this.comboBox_list_model = ((System.Windows.Controls.ComboBox)(target));
@@ -2679,19 +2235,7 @@ namespace WelmeTo {
             this.button_close_app = ((System.Windows.Controls.Button)(target));
             
             #line 1750 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_close_app.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_close_app_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1750 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_close_app.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_close_app_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1751 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_close_app.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_close_app_MouseLeave);
+            this.button_close_app.Click += new System.Windows.RoutedEventHandler(this.button_close_app_Click);
             
             #line default
             #line hidden
@@ -2700,19 +2244,7 @@ namespace WelmeTo {
             this.button_SystemSetting = ((System.Windows.Controls.Button)(target));
             
             #line 1764 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_SystemSetting.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_SystemSetting_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1764 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_SystemSetting.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_SystemSetting_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1765 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_SystemSetting.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_SystemSetting_MouseLeave);
+            this.button_SystemSetting.Click += new System.Windows.RoutedEventHandler(this.button_SystemSetting_Click);
             
             #line default
             #line hidden
@@ -2721,19 +2253,7 @@ namespace WelmeTo {
             this.button_min_app = ((System.Windows.Controls.Button)(target));
             
             #line 1781 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_min_app.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_min_app_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1781 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_min_app.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_min_app_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1782 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_min_app.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_min_app_MouseLeave);
+            this.button_min_app.Click += new System.Windows.RoutedEventHandler(this.button_min_app_Click);
             
             #line default
             #line hidden
@@ -2749,24 +2269,6 @@ namespace WelmeTo {
             
             #line default
             #line hidden
-            
-            #line 1798 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_Select_Left.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_Select_Left_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1798 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_Select_Left.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_Select_Left_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1799 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_Select_Left.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_Select_Left_MouseLeave);
-            
-            #line default
-            #line hidden
             return;
             case 135:
             this.button_Select_Right = ((System.Windows.Controls.Button)(target));
@@ -2776,42 +2278,12 @@ namespace WelmeTo {
             
             #line default
             #line hidden
-            
-            #line 1809 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_Select_Right.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_Select_Right_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1809 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_Select_Right.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_Select_Right_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1810 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_Select_Right.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_Select_Right_MouseLeave);
-            
-            #line default
-            #line hidden
             return;
             case 136:
             this.button_monior1 = ((System.Windows.Controls.Button)(target));
             
             #line 1821 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_monior1.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_monior1_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1821 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_monior1.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_monior1_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1822 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_monior1.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_monior1_MouseLeave);
+            this.button_monior1.Click += new System.Windows.RoutedEventHandler(this.button_monior1_Click);
             
             #line default
             #line hidden
@@ -2820,19 +2292,7 @@ namespace WelmeTo {
             this.button_monior2 = ((System.Windows.Controls.Button)(target));
             
             #line 1837 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_monior2.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_monior2_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1837 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_monior2.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_monior2_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1838 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_monior2.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_monior2_MouseLeave);
+            this.button_monior2.Click += new System.Windows.RoutedEventHandler(this.button_monior2_Click);
             
             #line default
             #line hidden
@@ -2841,19 +2301,7 @@ namespace WelmeTo {
             this.button_monior3 = ((System.Windows.Controls.Button)(target));
             
             #line 1851 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_monior3.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_monior3_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1851 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_monior3.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_monior3_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1852 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_monior3.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_monior3_MouseLeave);
+            this.button_monior3.Click += new System.Windows.RoutedEventHandler(this.button_monior3_Click);
             
             #line default
             #line hidden
@@ -2862,19 +2310,7 @@ namespace WelmeTo {
             this.button_monior4 = ((System.Windows.Controls.Button)(target));
             
             #line 1870 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_monior4.PreviewMouseDown += new System.Windows.Input.MouseButtonEventHandler(this.button_monior4_PreviewMouseDown);
-            
-            #line default
-            #line hidden
-            
-            #line 1870 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_monior4.PreviewMouseUp += new System.Windows.Input.MouseButtonEventHandler(this.button_monior4_PreviewMouseUp);
-            
-            #line default
-            #line hidden
-            
-            #line 1871 "..\..\FrontEndPage\MainWindow.xaml"
-            this.button_monior4.MouseLeave += new System.Windows.Input.MouseEventHandler(this.button_monior4_MouseLeave);
+            this.button_monior4.Click += new System.Windows.RoutedEventHandler(this.button_monior4_Click);
             
             #line default
             #line hidden
@@ -2893,6 +2329,12 @@ namespace WelmeTo {
             return;
             case 144:
             this.frame_main_page = ((System.Windows.Controls.Frame)(target));
+            
+            #line 1912 "..\..\FrontEndPage\MainWindow.xaml"
+            this.frame_main_page.Navigated += new System.Windows.Navigation.NavigatedEventHandler(this.EnterToMainPage_Navigated);
+            
+            #line default
+            #line hidden
             return;
             case 145:
             this.label_warning_message = ((System.Windows.Controls.Label)(target));
@@ -2911,9 +2353,21 @@ namespace WelmeTo {
             return;
             case 150:
             this.button_ok = ((System.Windows.Controls.Button)(target));
+            
+            #line 1956 "..\..\FrontEndPage\MainWindow.xaml"
+            this.button_ok.Click += new System.Windows.RoutedEventHandler(this.button_ok_Click);
+            
+            #line default
+            #line hidden
             return;
             case 151:
             this.button_close_page = ((System.Windows.Controls.Button)(target));
+            
+            #line 1966 "..\..\FrontEndPage\MainWindow.xaml"
+            this.button_close_page.Click += new System.Windows.RoutedEventHandler(this.button_close_page_Click);
+            
+            #line default
+            #line hidden
             return;
             }
             this._contentLoaded = true;
@@ -2931,7 +2385,7 @@ namespace WelmeTo {
             case 152:
             
             #line 1902 "..\..\FrontEndPage\MainWindow.xaml"
-            ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.MinimizeButton_Click);
+            ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.button_min_app_Click);
             
             #line default
             #line hidden
@@ -2939,7 +2393,15 @@ namespace WelmeTo {
             case 153:
             
             #line 1903 "..\..\FrontEndPage\MainWindow.xaml"
-            ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.Close_Click);
+            ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.button_close_app_Click);
+            
+            #line default
+            #line hidden
+            break;
+            case 154:
+            
+            #line 1213 "..\..\FrontEndPage\MainWindow.xaml"
+            ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.button_Click_DeleteApp);
             
             #line default
             #line hidden
