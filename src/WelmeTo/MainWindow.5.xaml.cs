@@ -7,7 +7,6 @@ using System.Windows.Interop;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Controls.Primitives;
-using AutoUpgradeTool;
 
 using SystemColors = System.Drawing.SystemColors;
 using Color = System.Windows.Media.Color;
@@ -155,14 +154,14 @@ namespace WelmeTo
             }
             else if (Alririo_DisplayMode_supprt_list[4] == 1)
             {
-                // In this method the secondary sRGB button always uses the RGB2 slot shape,
-                // whatever sRGB_UI_positon_index holds.
-                button_mode10_sRGB2.SetResourceReference(Control.BackgroundProperty, "RGB2_normal");
+                // The secondary sRGB and the Rec709 buttons take the RGB slot shape their
+                // position index gives, as in set_OtherDisplayMode_UIStatustoNormal.
+                button_mode10_sRGB2.SetResourceReference(Control.BackgroundProperty, sRGB_UI_positon_index == 1 ? "RGB1_normal" : "RGB2_normal");
                 label_mode10_sRGB2.Foreground = new SolidColorBrush(Color.FromArgb(255, 153, 153, 153));
             }
             if (Alririo_DisplayMode_supprt_list[3] == 1)
             {
-                button_mode11_Rec709.SetResourceReference(Control.BackgroundProperty, "RGB3_normal");
+                button_mode11_Rec709.SetResourceReference(Control.BackgroundProperty, REC709_UI_positon_index == 2 ? "RGB2_normal" : "RGB3_normal");
                 label_mode11_Rec709.Foreground = new SolidColorBrush(Color.FromArgb(255, 153, 153, 153));
             }
             if (Alririo_DisplayMode_supprt_list[2] == 1)
@@ -212,12 +211,12 @@ namespace WelmeTo
             }
             else if (Alririo_DisplayMode_supprt_list[4] == 1)
             {
-                button_mode10_sRGB2.SetResourceReference(Control.BackgroundProperty, "RGB2_normal");
+                button_mode10_sRGB2.SetResourceReference(Control.BackgroundProperty, sRGB_UI_positon_index == 1 ? "RGB1_normal" : "RGB2_normal");
                 label_mode10_sRGB2.Foreground = new SolidColorBrush(Color.FromArgb(255, 153, 153, 153));
             }
             if (Alririo_DisplayMode_supprt_list[3] == 1)
             {
-                button_mode11_Rec709.SetResourceReference(Control.BackgroundProperty, "RGB3_normal");
+                button_mode11_Rec709.SetResourceReference(Control.BackgroundProperty, REC709_UI_positon_index == 2 ? "RGB2_normal" : "RGB3_normal");
                 label_mode11_Rec709.Foreground = new SolidColorBrush(Color.FromArgb(255, 153, 153, 153));
             }
             if (Alririo_DisplayMode_supprt_list[2] == 1)
