@@ -12,9 +12,7 @@ using System.Windows.Interop;
 using System.Windows.Media;
 using System.Windows.Media.Effects;
 using System.Windows.Threading;
-using KTS_Stylish_Dialog;
 using Label = System.Windows.Forms.Label;
-using MessageBox = KTS_Stylish_Dialog.MessageBox;
 using Panel = System.Windows.Forms.Panel;
 using Point = System.Drawing.Point;
 
@@ -369,19 +367,6 @@ namespace WelmeTo
                     this.button_mode4.SetResourceReference(System.Windows.Controls.Control.BackgroundProperty, "User_press");
                 }
             }
-        }
-
-        [System.Diagnostics.DebuggerNonUserCode()]
-        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent()
-        {
-            if (_contentLoaded)
-            {
-                return;
-            }
-            _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/Solreno Display Widget;component/mainwindow.xaml", System.UriKind.Relative);
-            System.Windows.Application.LoadComponent(this, resourceLocater);
         }
     }
 }

@@ -10,7 +10,6 @@ using System.Xml.Serialization;
 using System.Windows.Threading;
 using System.Timers;
 using System.Windows.Controls.Primitives;
-using AutoUpgradeTool;
 using System.Runtime.InteropServices.ComTypes;
 
 namespace WelmeTo

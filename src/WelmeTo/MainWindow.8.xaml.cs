@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.ComponentModel;
 using BelveZa.Alririo_Class;
-using AutomationTool;
 using System;
 using System.Windows.Forms;
 using System.Drawing;

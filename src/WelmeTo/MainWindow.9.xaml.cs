@@ -1,5 +1,4 @@
 using BelveZa.Alririo_Class;
-using AutoUpgradeTool;
 using Microsoft.Win32;
 using System;
 using System.ComponentModel;

@@ -10,9 +10,6 @@ using System.Runtime.InteropServices;//DllImport
 using System.Text.RegularExpressions;//Regex
 using System.Collections.ObjectModel;//ObservableCollection
 
-//OSD driver
-using Alririo_Global_Event;
-using BelveZa_Lib;
 
 namespace WelmeTo
 {

@@ -682,7 +682,7 @@ namespace WelmeTo
             // A display change closes the setting window and the main page, re-reads the monitors,
             // then sets every split zone back to none. Zones chosen for the old layout would not
             // fit the new screens.
-            if (message == BelveZa.Alririo_Class.WindowsMessage_Define.WindowMessage.WM_DISPLAYCHANGE)
+            if (message == global::BelveZa.Alririo_Class.WindowsMessage_Define.WindowMessage.WM_DISPLAYCHANGE)
             {
                 if (if_enable_SystemInfo == true)
                 {
@@ -713,7 +713,7 @@ namespace WelmeTo
 
                 Reset_ScreenSplit();
             }
-            else if (message == BelveZa.Alririo_Class.WindowsMessage_Define.WindowMessage.WM_SETFOCUS)
+            else if (message == global::BelveZa.Alririo_Class.WindowsMessage_Define.WindowMessage.WM_SETFOCUS)
             {
                 // Refresh the main page on focus only when the frame is hidden and the Game_view
                 // tab is selected. The first focus at startup is skipped.
