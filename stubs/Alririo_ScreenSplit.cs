@@ -127,17 +127,20 @@ namespace BelveZa.Alririo_Class
         public static int alririo_get_WorkingArea_Bottom(int monitorIndex) { return WorkingArea(monitorIndex).Bottom; }
 
         /// <summary>
-        /// The index of the monitor that shows the same picture as this one, from the EDID lists;
-        /// -1 when it has none.
+        /// The index of the monitor that shows the same picture as this one: the other monitor on
+        /// its GDI device when Alririo_ReadEDID flags it as cloned; -1 when it has none.
         /// </summary>
         public static int alririo_ScreenSplit_detect_if_clone_mode(int monitorIndex)
         {
             Alririo_ReadEDID edid = new Alririo_ReadEDID();
-            var isClone = edid.Get_Monitor_IsClone_List();
-            var cloneIndex = edid.Get_Monitor_CloneIndex_List();
-            if (monitorIndex < 0 || monitorIndex >= isClone.Count || monitorIndex >= cloneIndex.Count || isClone[monitorIndex] == 0) { return -1; }
-            int partner = cloneIndex[monitorIndex];
-            return partner >= 0 && partner < isClone.Count && partner != monitorIndex ? partner : -1;
+            List<int> isClone = edid.Get_Monitor_IsClone_List();
+            List<string> deviceName = edid.Get_Monitor_DeviceName_List();
+            if (monitorIndex < 0 || monitorIndex >= isClone.Count || isClone[monitorIndex] == 0) { return -1; }
+            for (int i = 0; i < deviceName.Count; i++)
+            {
+                if (i != monitorIndex && deviceName[i] == deviceName[monitorIndex]) { return i; }
+            }
+            return -1;
         }
 
         public static void alririo_set_applocation_by_pid(int pid, int monitorIndex, int region)
