@@ -14,9 +14,7 @@ namespace BelveZa.Page
         public WaitingMCCS()
         {
             InitializeComponent();
-            // ResourceDic is null until MainWindow has picked the language.
-            if (MainWindow.ResourceDic != null)
-                this.Resources.MergedDictionaries.Add(MainWindow.ResourceDic);
+            this.Resources.MergedDictionaries.Add(MainWindow.ResourceDic);
         }
     }
 }
