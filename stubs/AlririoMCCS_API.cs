@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
+using System.Runtime.InteropServices;
 
 // Stand-in for the maker's DDC/CI library and the monitor at the other end of the cable, which
 // can't be had here. Each monitor index that init_MCCS selects gets a simulated monitor: what is
-// set is what is read back, and Monitor_Set_FactoryReset returns it to its factory values.
+// set is what is read back, and Monitor_Set_FactoryReset returns it to its factory values. Its
+// GameView Sync sets the monitor to the mode of the app that comes to the front.
 namespace BelveZa.Alririo_Class
 {
     /// <summary>
@@ -22,12 +25,12 @@ namespace BelveZa.Alririo_Class
         {
             Brightness = 0x10, Contrast = 0x12, ColorTemp = 0x14, Rgain = 0x16, Ggain = 0x18, Bgain = 0x1A,
             SPK_Volume = 0x62, Gamma = 0x72, Saturation = 0x8A, PowerMode = 0xD6, DisplayMode = 0xDC,
-            BlueLight = 0xE0, BlackBoost, RefreshRate, OD, PowerIndicator, PowerKey, KeyLock, ModelCategory, SupportDisplayMode
+            BlueLight = 0xE0, BlackBoost, RefreshRate, OD, PowerIndicator, PowerKey, KeyLock, ModelCategory
         }
 
         /// <summary>
-        /// Factory value and maximum of each control. Display mode 1 is Standard; the support mask
-        /// has bits 0-8 set, so every mode is supported; power mode 1 is on.
+        /// Factory value and maximum of each control. Display mode 1 is Standard; power mode 1 is
+        /// on.
         /// </summary>
         private static readonly Dictionary<Vcp, uint[]> Factory = new Dictionary<Vcp, uint[]>
         {
@@ -37,8 +40,16 @@ namespace BelveZa.Alririo_Class
             { Vcp.PowerMode, new uint[] { 1, 5 } }, { Vcp.DisplayMode, new uint[] { 1, 13 } }, { Vcp.BlueLight, new uint[] { 0, 4 } },
             { Vcp.BlackBoost, new uint[] { 5, 10 } }, { Vcp.RefreshRate, new uint[] { 0, 1 } }, { Vcp.OD, new uint[] { 1, 2 } },
             { Vcp.PowerIndicator, new uint[] { 1, 1 } }, { Vcp.PowerKey, new uint[] { 0, 1 } }, { Vcp.KeyLock, new uint[] { 0, 1 } },
-            { Vcp.ModelCategory, new uint[] { 1, 3 } }, { Vcp.SupportDisplayMode, new uint[] { 0x1FF, 0x1FF } }
+            { Vcp.ModelCategory, new uint[] { 1, 3 } }
         };
+
+        /// <summary>
+        /// The optional modes a monitor has, by monitor index in turn: the masks the main window's
+        /// test combo knows (bit 13 - code marks modes 5-13; 0-4 every monitor has). The first
+        /// monitor has the three game modes, the others colour modes; none has more than the
+        /// three that the main window can lay out.
+        /// </summary>
+        private static readonly uint[] SupportMasks = { 0x1C0, 0x13, 0x38, 0x18, 0x2C, 0x1C };
 
         /// <summary>
         /// One simulated monitor: its control values and its 22-character serial number.
@@ -55,11 +66,23 @@ namespace BelveZa.Alririo_Class
         private static int selectedIndex;
 
         /// <summary>
-        /// GameView Sync: the listed apps' exe names with their display modes, and the mode the
-        /// window-event hook falls back to (null when not hooked).
+        /// GameView Sync: the listed apps' exe names with their display modes; the foreground
+        /// window hook while it is on, and the mode it sets for any app not listed.
         /// </summary>
         private static readonly List<KeyValuePair<string, int>> Apps = new List<KeyValuePair<string, int>>();
-        private static uint? hookMode;
+        private static IntPtr hook;
+        private static uint hookMode;
+
+        private delegate void WinEventProc(IntPtr hook, uint eventType, IntPtr hwnd, int idObject, int idChild, uint eventThread, uint eventTime);
+        private static readonly WinEventProc ForegroundChanged = OnForegroundChanged;
+        private const uint EVENT_SYSTEM_FOREGROUND = 3, WINEVENT_OUTOFCONTEXT = 0;
+
+        [DllImport("user32.dll")]
+        private static extern IntPtr SetWinEventHook(uint eventMin, uint eventMax, IntPtr module, WinEventProc proc, uint processId, uint threadId, uint flags);
+        [DllImport("user32.dll")]
+        private static extern bool UnhookWinEvent(IntPtr hook);
+        [DllImport("user32.dll")]
+        private static extern uint GetWindowThreadProcessId(IntPtr hwnd, out uint processId);
 
         /// <summary>
         /// Selects the monitor at this index, made on its first selection with its factory values
@@ -122,13 +145,31 @@ namespace BelveZa.Alririo_Class
         }
 
         public static bool Monitor_Query_ModelCategory(ref uint cur, ref uint max) { return Get(Vcp.ModelCategory, ref cur, ref max); }
-        public static bool Monitor_Query_SupportDisplayMode(ref uint supportMask, ref uint max) { return Get(Vcp.SupportDisplayMode, ref supportMask, ref max); }
+        public static bool Monitor_Query_SupportDisplayMode(ref uint supportMask, ref uint max)
+        {
+            lock (Sync)
+            {
+                if (selected == null) { return false; }
+                supportMask = SupportMasks[selectedIndex % SupportMasks.Length];
+                max = 0x1FF;
+                return true;
+            }
+        }
+
         public static bool Monitor_GET_DisplayMode(ref uint cur, ref uint max) { return Get(Vcp.DisplayMode, ref cur, ref max); }
         /// <summary>
-        /// Modes 0-13; anything above, such as the 16-18 sent before a game mode is sent again, is
-        /// refused and changes nothing.
+        /// Modes 0-4, and 5-13 where the monitor's mask has them; anything else, such as the 16-18
+        /// sent before a game mode is sent again, or 99 for no change, is refused and changes
+        /// nothing.
         /// </summary>
-        public static bool Monitor_Set_DisplayMode(uint mode) { return Set(Vcp.DisplayMode, mode); }
+        public static bool Monitor_Set_DisplayMode(uint mode)
+        {
+            lock (Sync)
+            {
+                if (mode >= 5 && mode <= 13 && (SupportMasks[selectedIndex % SupportMasks.Length] >> (int)(13 - mode) & 1) == 0) { return false; }
+                return Set(Vcp.DisplayMode, mode);
+            }
+        }
 
         public static bool Monitor_GET_Brightness(ref uint min, ref uint cur, ref uint max) { min = 0; return Get(Vcp.Brightness, ref cur, ref max); }
         public static bool Monitor_GET_Contrast(ref uint min, ref uint cur, ref uint max) { min = 0; return Get(Vcp.Contrast, ref cur, ref max); }
@@ -226,11 +267,11 @@ namespace BelveZa.Alririo_Class
         }
 
         /// <summary>
-        /// Empties the app list; the caller fills it again right after.
+        /// Keeps the app list: the start lists the stored apps before it calls this, and
+        /// alririo_set_app_string refuses an app that is listed already.
         /// </summary>
         public static void init_AppSync()
         {
-            lock (Sync) { Apps.Clear(); }
         }
 
         /// <summary>
@@ -257,22 +298,53 @@ namespace BelveZa.Alririo_Class
         }
 
         /// <summary>
-        /// Hooks the window events with the mode to fall back to; fails when no monitor is
-        /// selected.
+        /// Hooks the foreground window changes on the calling (UI) thread: a listed app coming to
+        /// the front sets the selected monitor to its mode, any other app to currentDisplayMode.
+        /// Fails when no monitor is selected.
         /// </summary>
         public static bool alririo_init_windows_evenet_hook(uint currentDisplayMode)
         {
             lock (Sync)
             {
                 if (selected == null) { return false; }
+                alririo_unhook_windows_event();
                 hookMode = currentDisplayMode;
-                return true;
+                hook = SetWinEventHook(EVENT_SYSTEM_FOREGROUND, EVENT_SYSTEM_FOREGROUND, IntPtr.Zero, ForegroundChanged, 0, 0, WINEVENT_OUTOFCONTEXT);
+                return hook != IntPtr.Zero;
             }
         }
 
         public static void alririo_unhook_windows_event()
         {
-            lock (Sync) { hookMode = null; }
+            lock (Sync)
+            {
+                if (hook != IntPtr.Zero) { UnhookWinEvent(hook); }
+                hook = IntPtr.Zero;
+            }
+        }
+
+        /// <summary>
+        /// The exe name of the window's process, compared without case; a mode the monitor lacks,
+        /// or 99, changes nothing.
+        /// </summary>
+        private static void OnForegroundChanged(IntPtr eventHook, uint eventType, IntPtr hwnd, int idObject, int idChild, uint eventThread, uint eventTime)
+        {
+            uint processId;
+            GetWindowThreadProcessId(hwnd, out processId);
+            string exeName;
+            try
+            {
+                using (Process process = Process.GetProcessById((int)processId)) { exeName = process.ProcessName + ".exe"; }
+            }
+            catch (ArgumentException)
+            {
+                return; // the process has ended
+            }
+            lock (Sync)
+            {
+                int app = Apps.FindIndex(listed => string.Equals(listed.Key, exeName, StringComparison.OrdinalIgnoreCase));
+                Monitor_Set_DisplayMode(app < 0 ? hookMode : (uint)Apps[app].Value);
+            }
         }
     }
 }

@@ -15,7 +15,6 @@ namespace AutoUpgradeLib
         public static event EventHandler UpdateFormCloseChanged;
 
         private static Window formOwner;
-        private static bool isTopmost;
         private static DispatcherOperation query;
 
         /// <summary>
@@ -24,9 +23,9 @@ namespace AutoUpgradeLib
         public static void SetFormOwner(Window owner) { formOwner = owner; }
 
         /// <summary>
-        /// Whether the update form would stay on top.
+        /// Whether the update form would stay on top: no form is shown here.
         /// </summary>
-        public static void SetIsTopmost(bool topmost) { isTopmost = topmost; }
+        public static void SetIsTopmost(bool topmost) { }
 
         /// <summary>
         /// The server can't be reached, so the result is posted to the owner's dispatcher: it
