@@ -275,16 +275,17 @@ namespace BelveZa.Alririo_Class
         }
 
         /// <summary>
-        /// Lists the app with its mode and returns false; returns true and changes nothing when the
-        /// exe name (case ignored) is already listed.
+        /// Lists the app with its mode and returns false; returns true when the exe name (case
+        /// ignored) is already listed, and then changes that app's mode if isNewEntry is 0.
         /// </summary>
         public static bool alririo_set_app_string(string exeName, int displayMode, int isNewEntry)
         {
             lock (Sync)
             {
-                if (Apps.Exists(app => string.Equals(app.Key, exeName, StringComparison.OrdinalIgnoreCase))) { return true; }
-                Apps.Add(new KeyValuePair<string, int>(exeName, displayMode));
-                return false;
+                int listed = Apps.FindIndex(app => string.Equals(app.Key, exeName, StringComparison.OrdinalIgnoreCase));
+                if (listed < 0) { Apps.Add(new KeyValuePair<string, int>(exeName, displayMode)); }
+                else if (isNewEntry == 0) { Apps[listed] = new KeyValuePair<string, int>(exeName, displayMode); }
+                return listed >= 0;
             }
         }
 

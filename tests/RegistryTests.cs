@@ -113,6 +113,20 @@ namespace BelveZa.Tests
         }
 
         [Fact]
+        public void AppModeChange_ReplacesTheStoredModeAndKeepsTheApp()
+        {
+            AlririoReadWriteRegistry.AlririoSetAppList_to_Registry_with_ICON("XB273", "Game", "game.exe", @"C:\Games\game.exe", "Nochange");
+            AlririoReadWriteRegistry.AlririoSetDisplayModeChange_to_Registry("XB273", "Game", "game.exe", "Racing");
+
+            using (RegistryKey app = Registry.CurrentUser.OpenSubKey(AlririoReadWriteRegistry.APP_registry_location + @"\XB273\Game"))
+            {
+                Assert.Equal("Racing", app.GetValue("Display Mode"));
+                Assert.Equal("game.exe", app.GetValue("App File Name"));
+                Assert.Equal(@"C:\Games\game.exe", app.GetValue("App ICON"));
+            }
+        }
+
+        [Fact]
         public void ResetAll_FalseWhenNothingStored_ElseRemovesTheWidgetTreeAndKeepsTheMakerKey()
         {
             Assert.False(AlririoReadWriteRegistry.Alririo_Reset_All_Registry());

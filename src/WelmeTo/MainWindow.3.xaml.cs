@@ -501,6 +501,33 @@ namespace WelmeTo
         }
 
         /// <summary>
+        /// The mode drop-down of an app row takes the current ModeLists when it opens, as a copy:
+        /// the list is refilled in place on each support query and replaced on each language
+        /// change.
+        /// </summary>
+        private void comboBox_AppMode_DropDownOpened(object sender, EventArgs e)
+        {
+            ((ComboBox)sender).ItemsSource = new List<string>(ModeLists);
+        }
+
+        /// <summary>
+        /// The chosen mode is kept in the row and the registry, and handed to the mode control
+        /// layer as a change of the listed app's mode.
+        /// </summary>
+        private void comboBox_AppMode_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            ComboBox comboBox = (ComboBox)sender;
+            string mode = comboBox.SelectedItem as string;
+            // A row added by hand is the collection that holds its app; a recovered row is the app.
+            AlririoDisplayMode_List app = comboBox.DataContext as AlririoDisplayMode_List ?? (comboBox.DataContext as IList<AlririoDisplayMode_List>)?[0];
+            if (mode == null || app == null) { return; }
+
+            app.ModeList = mode;
+            AlririoReadWriteRegistry.AlririoSetDisplayModeChange_to_Registry(Curr_Model, app.ApplicationName, app.Executable, mode);
+            AlririoMCCS_API.alririo_set_app_string(app.Executable, ParsingDisplayMode(mode), 0);
+        }
+
+        /// <summary>
         /// Init App from registry at first time
         /// </summary>
          public void Alririo_Init_ReadAppList_From_Registry()

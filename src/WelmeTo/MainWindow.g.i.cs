@@ -2373,6 +2373,20 @@ namespace WelmeTo {
             #line default
             #line hidden
             break;
+            case 155:
+            
+            #line 1217 "..\..\FrontEndPage\MainWindow.xaml"
+            ((System.Windows.Controls.ComboBox)(target)).DropDownOpened += new System.EventHandler(this.comboBox_AppMode_DropDownOpened);
+            
+            #line default
+            #line hidden
+            
+            #line 1217 "..\..\FrontEndPage\MainWindow.xaml"
+            ((System.Windows.Controls.ComboBox)(target)).SelectionChanged += new System.Windows.Controls.SelectionChangedEventHandler(this.comboBox_AppMode_SelectionChanged);
+            
+            #line default
+            #line hidden
+            break;
             }
         }
     }
