@@ -38,6 +38,10 @@ namespace BelveZa.Tests
             Assert.False(isEnabled);
             Assert.True(AlririoReadWriteRegistry.AlririoAppSetting_Get_from_Registry("AlwaysOnTop", ref isEnabled));
             Assert.True(isEnabled);
+
+            AlririoReadWriteRegistry.AlririoAppSetting_Set_to_Registry("AlwaysOnTop", false);
+            Assert.True(AlririoReadWriteRegistry.AlririoAppSetting_Get_from_Registry("AlwaysOnTop", ref isEnabled));
+            Assert.False(isEnabled);
         }
 
         [Fact]

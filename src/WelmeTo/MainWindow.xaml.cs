@@ -143,7 +143,6 @@ namespace WelmeTo
 
             SetDisplayMode_Language();
 
-            this.Closing += OnClosing;
             this.Closed += MainWindow_Closed;
 
             DateTime start = DateTime.Now;
@@ -157,6 +156,11 @@ namespace WelmeTo
             // item then exist for the rest of the run.
             AlririoMCCS_API.init_AppSync();
             Alririo_Notification_config();
+
+            // The window starts on top when the settings window last left it so.
+            bool isAlwaysOnTop = false;
+            AlririoReadWriteRegistry.AlririoAppSetting_Get_from_Registry("AlwaysOnTop", ref isAlwaysOnTop);
+            this.Topmost = isAlwaysOnTop;
 
             // The first-launch flag is cleared once, so later starts read false.
             if (AlririoReadWriteRegistry.AlririoAppSetting_Is1stLaunch_Get_From_Registry() == true)
@@ -268,16 +272,6 @@ namespace WelmeTo
         }
 
         /// <summary>
-        /// Disposing hides the tray icon at once. Otherwise a stale icon can stay in the tray after
-        /// the process ends.
-        /// </summary>
-        void OnClosing(object sender, CancelEventArgs cancelEventArgs)
-        {
-            // Remove notify icon from system tray
-            AlririoNotifyIcon.Dispose();
-        }
-
-        /// <summary>
         /// Vetoes the close request so the window stays alive. Exit goes through
         /// Application.Current.Shutdown, from the tray Exit item and the close button.
         /// </summary>
@@ -361,6 +355,11 @@ namespace WelmeTo
 
             // Physical monitor handles are freed on every close, whatever the toggle state.
             AlririoMCCS_API.FreePhysicalMonitor();
+
+            // Remove notify icon from system tray. Disposing hides it at once, so no stale icon
+            // stays in the tray after the process ends; Window_Closing vetoes every close but the
+            // application's shutdown, so the icon stays while the window does.
+            AlririoNotifyIcon.Dispose();
         }
 
         // Enter to main_page and auto detect monitor status

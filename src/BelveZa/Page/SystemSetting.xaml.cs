@@ -564,7 +564,11 @@ namespace BelveZa.Page
         {
             // The monitor is reset first, and then every stored setting is cleared, including the
             // cached support flags and serial. The next opening will then probe the monitor again.
+            // Both toggles are turned off before that, so that their own handlers remove the Run
+            // value and clear the main window's Topmost, which the registry reset leaves.
             AlririoMCCS_API.Monitor_Set_FactoryReset();
+            Toggle_RunatStartup.IsChecked = false;
+            Toggle_AlwaysOnTop.IsChecked = false;
             AlririoReadWriteRegistry.Alririo_Reset_All_Registry();
             Reset_all_setting_grid.Visibility=Visibility.Hidden;
             Grid_systemsettin_GUI.Opacity = 1;
