@@ -51,6 +51,8 @@ namespace BelveZa.Alririo_Class
         /// </summary>
         private static readonly uint[] SupportMasks = { 0x1C0, 0x13, 0x38, 0x18, 0x2C, 0x1C };
 
+        private static uint SupportMask() { return SupportMasks[selectedIndex % SupportMasks.Length]; }
+
         /// <summary>
         /// One simulated monitor: its control values and its 22-character serial number.
         /// </summary>
@@ -150,7 +152,7 @@ namespace BelveZa.Alririo_Class
             lock (Sync)
             {
                 if (selected == null) { return false; }
-                supportMask = SupportMasks[selectedIndex % SupportMasks.Length];
+                supportMask = SupportMask();
                 max = 0x1FF;
                 return true;
             }
@@ -166,7 +168,7 @@ namespace BelveZa.Alririo_Class
         {
             lock (Sync)
             {
-                if (mode >= 5 && mode <= 13 && (SupportMasks[selectedIndex % SupportMasks.Length] >> (int)(13 - mode) & 1) == 0) { return false; }
+                if (mode >= 5 && mode <= 13 && (SupportMask() >> (int)(13 - mode) & 1) == 0) { return false; }
                 return Set(Vcp.DisplayMode, mode);
             }
         }
