@@ -44,7 +44,7 @@ static LRESULT CALLBACK KeyboardProc(int code, WPARAM wParam, LPARAM lParam)
     {
         if (key->vkCode == VK_ESCAPE)
             callback(L"ESC");
-        else if (key->vkCode == HOTKEY_KEY && !hotkeyHeld && GetAsyncKeyState(VK_CONTROL) < 0 && (key->flags & LLKHF_ALTDOWN))
+        else if (key->vkCode == HOTKEY_KEY && !hotkeyHeld && GetAsyncKeyState(VK_CONTROL) < 0 && GetAsyncKeyState(VK_MENU) < 0)
         {
             hotkeyHeld = 1;
             callback(L"HKEY");
