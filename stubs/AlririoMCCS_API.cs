@@ -269,11 +269,13 @@ namespace BelveZa.Alririo_Class
         }
 
         /// <summary>
-        /// Keeps the app list: the start lists the stored apps before it calls this, and
-        /// alririo_set_app_string refuses an app that is listed already.
+        /// Starts a new, empty app list while the foreground hook is off: each enable calls this
+        /// before it hooks and lists the selected model's stored apps. While the hook is on (the
+        /// start calls this again after the enable) the list is kept.
         /// </summary>
         public static void init_AppSync()
         {
+            lock (Sync) { if (hook == IntPtr.Zero) { Apps.Clear(); } }
         }
 
         /// <summary>
