@@ -415,8 +415,8 @@ namespace WelmeTo
                 {
                     return false; // exit for the case of seraching Solreno widget self
                 }
-                // A new collection is made for each added program. The data grid then receives the
-                // collection itself as one row item, not the element inside it.
+                // A new collection is made for each added program, and the data grid receives the
+                // entry inside it as the row item.
                 AlririoAppList_Preset = new ObservableCollection<AlririoDisplayMode_List> ();
                 AlririoAppList_Preset.Add(new AlririoDisplayMode_List()
                 {
@@ -432,7 +432,7 @@ namespace WelmeTo
                 if (!AlririoMCCS_API.alririo_set_app_string(appName, 8, 1))
                 {
 
-                    AppList_DataGrid.Items.Add(AlririoAppList_Preset);
+                    AppList_DataGrid.Items.Add(AlririoAppList_Preset[0]);
 
                     AlririoReadWriteRegistry.AlririoSetAppList_to_Registry_with_ICON(Curr_Model, description, appName, appPath, ModeLists[ModeLists.Count - 1]);
 
@@ -518,8 +518,7 @@ namespace WelmeTo
         {
             ComboBox comboBox = (ComboBox)sender;
             string mode = comboBox.SelectedItem as string;
-            // A row added by hand is the collection that holds its app; a recovered row is the app.
-            AlririoDisplayMode_List app = comboBox.DataContext as AlririoDisplayMode_List ?? (comboBox.DataContext as IList<AlririoDisplayMode_List>)?[0];
+            AlririoDisplayMode_List app = comboBox.DataContext as AlririoDisplayMode_List;
             if (mode == null || app == null) { return; }
 
             app.ModeList = mode;
