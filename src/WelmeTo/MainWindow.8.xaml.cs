@@ -37,6 +37,7 @@ namespace WelmeTo
                 Curr_DeviceName = read_EDID_class.Get_Monitor_DeviceName_List()[index];
                 Curr_DriverID = read_EDID_class.Get_Monitor_DriverID_List()[index];
             }
+            else { return; }
 
             //set Template Type
             if (SplitScreen_selected_value == "Default")
