@@ -676,7 +676,7 @@ namespace WelmeTo
         {
             BelveZa.Alririo_Class.WindowsMessage_Define.WindowMessage message = (BelveZa.Alririo_Class.WindowsMessage_Define.WindowMessage)msg;
             
-            int wpara = wParam.ToInt32();
+            int wpara = (int)wParam.ToInt64();
             
             // A display change closes the setting window and the main page, re-reads the monitors,
             // then sets every split zone back to none. Zones chosen for the old layout would not
