@@ -475,9 +475,8 @@ namespace  BelveZa.Alririo_Class
         }
 
         /// <summary>
-        /// Reads the flat layout: each subkey is listed once per value, with the value name as the
-        /// executable and its data as the mode. Under APP_registry_location the subkeys are model
-        /// names, so IsGameViewSync values also show up as entries.
+        /// Lists the apps of every model, each app key with its exe name and mode; the icon is not
+        /// loaded, and the models' IsGameViewSync values are not apps.
         /// </summary>
         public static bool AlririoGetAppList_from_Registry()
         {
@@ -498,17 +497,16 @@ namespace  BelveZa.Alririo_Class
                         {
                             if (subkey != null)
                             {
-                                foreach (var valueName in subkey.GetValueNames())
+                                foreach (var appName in subkey.GetSubKeyNames())
                                 {
-
-
+                                    using (RegistryKey appkey = subkey.OpenSubKey(appName))
                                     AlririoAppList_Recover.Add(new AlririoDisplayMode_List()
                                     {
 
-                                        ApplicationName = subkeyName,
-                                        Executable = valueName,
+                                        ApplicationName = appName,
+                                        Executable = Convert.ToString(appkey.GetValue("App File Name")),
                                         Lenth = 0,
-                                        ModeList = subkey.GetValue(valueName).ToString()
+                                        ModeList = Convert.ToString(appkey.GetValue("Display Mode"))
                                     });
                                 }
                             }
