@@ -1168,10 +1168,11 @@ namespace WelmeTo {
         }
         
         public bool IsCurrentOSContains(string name) {
-            string productName = (string)Microsoft.Win32.Registry.LocalMachine
-                .OpenSubKey("SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion")
-                .GetValue("ProductName");
-            return productName.Contains(name);
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine
+                .OpenSubKey("SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion")) {
+                string productName = (string)key.GetValue("ProductName");
+                return productName.Contains(name);
+            }
         }
         
         public bool IsWindows8Dot1() {

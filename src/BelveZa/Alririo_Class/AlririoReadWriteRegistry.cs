@@ -259,7 +259,7 @@ namespace  BelveZa.Alririo_Class
         {
             try
             {
-                RegistryKey key = Registry.CurrentUser.CreateSubKey(Alririo_registry_location);
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(Alririo_registry_location))
                 if (key == null)
                 {
                     return true;
@@ -529,7 +529,7 @@ namespace  BelveZa.Alririo_Class
         {
             try
             {
-                RegistryKey key = Registry.CurrentUser.CreateSubKey(APP_registry_location + @"\" + model_name);
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(APP_registry_location + @"\" + model_name))
                 if (key == null)
                 {
                     return true;

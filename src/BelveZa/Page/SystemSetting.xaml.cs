@@ -32,9 +32,10 @@ namespace BelveZa.Page
         private bool IsQuerryMode = false; bool IsFindSetting_fromReg = false;
         bool IsSupportPowerKeyLock_FromReg;bool IsSupportKeyLock_FromReg; bool IsSupportPowerIndicator_FromReg;
         /// <summary>
-        /// Replaced by the worker's result before WorkerCompleted displays it.
+        /// Replaced by the worker's result before WorkerCompleted displays it; if the worker's
+        /// reads throw, the no-serial value "00000000" stays.
         /// </summary>
-        private string cur_SN="string cur_SN";
+        private string cur_SN="00000000";
 
         public WindowSetting()
         {
@@ -191,7 +192,9 @@ namespace BelveZa.Page
             AlririoReadWriteRegistry.Alririo_Set_SN_to_Registry(select_monitor_str, select_monitor_driver, cur_SN);
             // Power mode is read after the other features, and the layout is refreshed last
             // because it depends on SN_data1.
+            IsQuerryMode = true;
             detect_Power_Status();
+            IsQuerryMode = false;
             Set_Information_Location();
         }
         /// <summary>
@@ -226,10 +229,12 @@ namespace BelveZa.Page
         {
             try
             {
-                RegistryKey rk = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                Assembly curAssembly = Assembly.GetExecutingAssembly();
-                if (Is_Run_As_StartUp) { rk.SetValue(curAssembly.GetName().Name, "\"" + curAssembly.Location + "\""); }
-                else { rk.DeleteValue(curAssembly.GetName().Name, false); }
+                using (RegistryKey rk = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true))
+                {
+                    Assembly curAssembly = Assembly.GetExecutingAssembly();
+                    if (Is_Run_As_StartUp) { rk.SetValue(curAssembly.GetName().Name, "\"" + curAssembly.Location + "\""); }
+                    else { rk.DeleteValue(curAssembly.GetName().Name, false); }
+                }
             }
             catch { }
         }
@@ -384,18 +389,21 @@ namespace BelveZa.Page
             IsQuerryMode = false;
         }
         /// <summary>
-        /// This handler has no IsQuerryMode guard, so when detect_Power_Status sets IsChecked it
-        /// also sends the matching power mode: 1 when checked, 5 when unchecked.
+        /// Sends the power mode, 1 when checked and 5 when unchecked, but not while
+        /// detect_Power_Status shows the value read.
         /// </summary>
         private void Toggle_PowerModeControl_Change(object sender, RoutedEventArgs e)
         {
-            if (Toggle_PowerModeControl.IsChecked == true)
+            if (!IsQuerryMode)
             {
-                IsSetMCCS_Success=AlririoMCCS_API.Monitor_Set_PowerModeControl(1);
-            }
-            else
-            {
-                IsSetMCCS_Success=AlririoMCCS_API.Monitor_Set_PowerModeControl(5);
+                if (Toggle_PowerModeControl.IsChecked == true)
+                {
+                    IsSetMCCS_Success=AlririoMCCS_API.Monitor_Set_PowerModeControl(1);
+                }
+                else
+                {
+                    IsSetMCCS_Success=AlririoMCCS_API.Monitor_Set_PowerModeControl(5);
+                }
             }
         }
         /// <summary>
