@@ -260,17 +260,19 @@ namespace  BelveZa.Alririo_Class
             try
             {
                 using (RegistryKey key = Registry.CurrentUser.CreateSubKey(Alririo_registry_location))
-                if (key == null)
                 {
-                    return true;
-                }
-                else
-                {
-                    // DeleteSubKeyTree throws if SOLRENODisplayWidget does not exist, so a reset
-                    // with nothing stored returns false.
-                    key.DeleteSubKeyTree(Name_of_DisplayWidget);
-                    key.Close();
-                    return true;
+                    if (key == null)
+                    {
+                        return true;
+                    }
+                    else
+                    {
+                        // DeleteSubKeyTree throws if SOLRENODisplayWidget does not exist, so a reset
+                        // with nothing stored returns false.
+                        key.DeleteSubKeyTree(Name_of_DisplayWidget);
+                        key.Close();
+                        return true;
+                    }
                 }
             }
             catch (Exception ex)
@@ -500,14 +502,16 @@ namespace  BelveZa.Alririo_Class
                                 foreach (var appName in subkey.GetSubKeyNames())
                                 {
                                     using (RegistryKey appkey = subkey.OpenSubKey(appName))
-                                    AlririoAppList_Recover.Add(new AlririoDisplayMode_List()
                                     {
+                                        AlririoAppList_Recover.Add(new AlririoDisplayMode_List()
+                                        {
 
-                                        ApplicationName = appName,
-                                        Executable = Convert.ToString(appkey.GetValue("App File Name")),
-                                        Lenth = 0,
-                                        ModeList = Convert.ToString(appkey.GetValue("Display Mode"))
-                                    });
+                                            ApplicationName = appName,
+                                            Executable = Convert.ToString(appkey.GetValue("App File Name")),
+                                            Lenth = 0,
+                                            ModeList = Convert.ToString(appkey.GetValue("Display Mode"))
+                                        });
+                                    }
                                 }
                             }
 
@@ -530,15 +534,17 @@ namespace  BelveZa.Alririo_Class
             try
             {
                 using (RegistryKey key = Registry.CurrentUser.CreateSubKey(APP_registry_location + @"\" + model_name))
-                if (key == null)
                 {
-                    return true;
-                }
-                else
-                {
-                    key.DeleteSubKeyTree(app_display_name);
-                    key.Close();
-                    return true;
+                    if (key == null)
+                    {
+                        return true;
+                    }
+                    else
+                    {
+                        key.DeleteSubKeyTree(app_display_name);
+                        key.Close();
+                        return true;
+                    }
                 }
             }
             catch (Exception ex)
