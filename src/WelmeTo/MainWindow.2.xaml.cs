@@ -251,8 +251,7 @@ namespace WelmeTo
             Boolean Alririo_Predator_Games_button= false; //當專屬按鈕出現時，將Game或Visual label name改名
 
             // These are reset on every query so that a position chosen for a previous monitor does
-            // not carry over. At a count of 0, the Rec709 branch keeps the default index of 3 and
-            // leaves the button's style unchanged.
+            // not carry over.
             sRGB_UI_positon_index = 2;
             REC709_UI_positon_index = 3;
 
@@ -394,8 +393,7 @@ namespace WelmeTo
                     {
                         Grid_RGB2_sRGB_button.Margin = new Thickness(194, 39, 0, 0);
                         // sRGB_UI_positon_index records which column the RGB2 sRGB button fills,
-                        // and its style is changed to match that column. At a count of 2, the
-                        // index stays at its default of 2 and the style is left as it was.
+                        // and its style is changed to match that column.
                         sRGB_UI_positon_index = 1;
                         button_mode10_sRGB2.Style = (System.Windows.Style)FindResource("RGB1_Button");
                     }
@@ -408,6 +406,8 @@ namespace WelmeTo
                     else if (Alririo_exclusive_button_num_count == 2)
                     {
                         Grid_RGB2_sRGB_button.Margin = new Thickness(497, 39, 0, 0);
+                        sRGB_UI_positon_index = 3;
+                        button_mode10_sRGB2.Style = (System.Windows.Style)FindResource("RGB3_Button");
                     }
                     Alririo_exclusive_button_num_count += 1;
                     Grid_RGB2_sRGB_button.Visibility = System.Windows.Visibility.Visible;
@@ -424,6 +424,8 @@ namespace WelmeTo
                     if (Alririo_exclusive_button_num_count == 0)
                     {
                         Grid_RGB3_REC709_button.Margin = new Thickness(194, 39, 0, 0);
+                        REC709_UI_positon_index = 1;
+                        button_mode11_Rec709.Style = (System.Windows.Style)FindResource("RGB1_Button");
                     }
                     else if (Alririo_exclusive_button_num_count == 1)
                     {
