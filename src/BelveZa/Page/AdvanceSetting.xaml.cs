@@ -310,8 +310,8 @@ namespace BelveZa.Page
         /// </summary>
         void background_QuerryMCCSforUI_working(object sender, DoWorkEventArgs e)
         {
-            // Cancellation is checked only once, at the start. A CancelAsync call made after this
-            // point does not stop the reads that follow.
+            // Cancellation is checked at the start and after each pause, so a page that was left
+            // stops reading the monitor and writing the shared profile before its next read.
             if (background_QuerryMCCSforUI.CancellationPending == true)
             {
                 e.Cancel = true;
@@ -338,6 +338,7 @@ namespace BelveZa.Page
 
 
                 Thread.Sleep(DelayTime_of_GetEachItem);
+                if (background_QuerryMCCSforUI.CancellationPending == true) { e.Cancel = true; return; }
 
                 QueryUIProfile.Brightness.IsSupport = AlririoMCCS_API.Monitor_GET_Brightness(ref MCCS_Min_Val, ref MCCS_Cur_Val, ref MCCS_Max_Val);
                 // HDR (0x0B) hides brightness. HDR, Rec709 (0x0A) and AdobeRGB (0x08) also hide
@@ -350,6 +351,7 @@ namespace BelveZa.Page
                 }
 
                 Thread.Sleep(DelayTime_of_GetEachItem);
+                if (background_QuerryMCCSforUI.CancellationPending == true) { e.Cancel = true; return; }
                 QueryUIProfile.Contrast.IsSupport = AlririoMCCS_API.Monitor_GET_Contrast(ref MCCS_Min_Val, ref MCCS_Cur_Val, ref MCCS_Max_Val);
                 if (restore_DisplayMmdoe == 0x0B || restore_DisplayMmdoe == 0x0A || restore_DisplayMmdoe == 0x08)  // HDR Mode ＆ Rec709 Mode ＆ AdobeRGB Mode, ignore Contrast option
                     QueryUIProfile.Contrast.IsSupport = false;
@@ -367,6 +369,7 @@ namespace BelveZa.Page
                 }
 
                 Thread.Sleep(DelayTime_of_GetEachItem);
+                if (background_QuerryMCCSforUI.CancellationPending == true) { e.Cancel = true; return; }
                 QueryUIProfile.SPK_Vol.IsSupport = AlririoMCCS_API.Monitor_GET_SPK_Volume(ref MCCS_Cur_Val, ref MCCS_Max_Val);
                 if (QueryUIProfile.SPK_Vol.IsSupport)
                 {
@@ -380,6 +383,7 @@ namespace BelveZa.Page
                 else
                 {
                     Thread.Sleep(DelayTime_of_GetEachItem);
+                    if (background_QuerryMCCSforUI.CancellationPending == true) { e.Cancel = true; return; }
                     QueryUIProfile.BlueLight_Level.IsSupport = AlririoMCCS_API.Monitor_GET_BlueLight(ref MCCS_Cur_Val, ref MCCS_Max_Val);
                 }
                 if (QueryUIProfile.BlueLight_Level.IsSupport)
@@ -393,6 +397,7 @@ namespace BelveZa.Page
                 else
                 {
                     Thread.Sleep(DelayTime_of_GetEachItem);
+                    if (background_QuerryMCCSforUI.CancellationPending == true) { e.Cancel = true; return; }
                     QueryUIProfile.BlackBoost.IsSupport = AlririoMCCS_API.Monitor_GET_BlackBoost(ref MCCS_Cur_Val, ref MCCS_Max_Val);
                 }
                 if (QueryUIProfile.BlackBoost.IsSupport)
@@ -406,6 +411,7 @@ namespace BelveZa.Page
                 else
                 {
                     Thread.Sleep(DelayTime_of_GetEachItem);
+                    if (background_QuerryMCCSforUI.CancellationPending == true) { e.Cancel = true; return; }
                     QueryUIProfile.Gamma.IsSupport = AlririoMCCS_API.Monitor_GET_Gamma(ref MCCS_Cur_Val, ref MCCS_Max_Val);
                 }
                 if (QueryUIProfile.Gamma.IsSupport)
@@ -418,6 +424,7 @@ namespace BelveZa.Page
                 else
                 {
                     Thread.Sleep(DelayTime_of_GetEachItem);
+                    if (background_QuerryMCCSforUI.CancellationPending == true) { e.Cancel = true; return; }
                     QueryUIProfile.ColorTemp.IsSupport = AlririoMCCS_API.Monitor_GET_ColorTemp(ref MCCS_Cur_Val, ref MCCS_Max_Val);
                 }
                 if (QueryUIProfile.ColorTemp.IsSupport)
@@ -436,6 +443,7 @@ namespace BelveZa.Page
                 else
                 {
                     Thread.Sleep(DelayTime_of_GetEachItem);
+                    if (background_QuerryMCCSforUI.CancellationPending == true) { e.Cancel = true; return; }
                     QueryUIProfile.RefeshRate.IsSupport = AlririoMCCS_API.Monitor_GET_RefreshRate(ref MCCS_Cur_Val, ref MCCS_Max_Val);
                     if (QueryUIProfile.RefeshRate.IsSupport)
                     {
@@ -450,6 +458,7 @@ namespace BelveZa.Page
                 else
                 {
                     Thread.Sleep(DelayTime_of_GetEachItem);
+                    if (background_QuerryMCCSforUI.CancellationPending == true) { e.Cancel = true; return; }
                     QueryUIProfile.OD.IsSupport = AlririoMCCS_API.Monitor_GET_OD(ref MCCS_Cur_Val, ref MCCS_Max_Val);
                     if (QueryUIProfile.OD.IsSupport)
                     {
@@ -986,11 +995,13 @@ namespace BelveZa.Page
 
 
         /// <summary>
-        /// Runs on the UI thread, so SetUI_Status can set the controls directly. It also runs when
-        /// the worker was cancelled, and then it applies whatever values the profile already held.
+        /// Runs on the UI thread, so SetUI_Status can set the controls directly. A cancelled query
+        /// belongs to a page that was left, so nothing is applied or read for it.
         /// </summary>
         void background_QuerryMCCSforUI_WorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Cancelled == true)
+                return;
             SetUI_Status();
 
             // 開啟控制工具之功能
