@@ -153,12 +153,12 @@ namespace WelmeTo
             // Only the position is read, so the combo box entries must stay in the same order as
             // the cases below: en, ru, de, fr, es, it, nl, fi, tr, pl, pt-PT, pt-BR, zh-TW, zh-cN,
             // ja.
-            int set_dpi = comboBox_alririo_test_multilanguage.SelectedIndex;
+            int language_index = comboBox_alririo_test_multilanguage.SelectedIndex;
             // A new dictionary is created each time, so earlier selections stay merged. WPF
             // searches merged dictionaries from the last one added, so keys in the newest language
             // take effect over the older ones.
             ResourceDic = new ResourceDictionary();
-            switch (set_dpi)
+            switch (language_index)
             {
                 case 0:
 

@@ -263,7 +263,7 @@ namespace WelmeTo
                 // The list is rebuilt on every successful query, so no slot keeps a value from an
                 // earlier monitor.
                 Alririo_DisplayMode_supprt_list = new int[9];
-                int position;
+                int bitMask;
 
                 for (int i = 0; i < 9; i++)
                 {
@@ -272,8 +272,8 @@ namespace WelmeTo
                     // builds the mask for that bit. Example: supportedValue 0x130 (binary 1 0011
                     // 0000) sets slots 4, 5 and 8, which shows Game1, AdobeRGB and the sRGB button
                     // in its RGB2 form.
-                    position = (int)Math.Pow(2, i);
-                    if ((supportedValue & position) == position)
+                    bitMask = (int)Math.Pow(2, i);
+                    if ((supportedValue & bitMask) == bitMask)
                     {
                         Alririo_DisplayMode_supprt_list[i] = 1;
                     }

@@ -227,10 +227,10 @@ namespace WelmeTo
         /// </summary>
         private void SetAppLanguage()
         {
-            string apositive_result = System.Globalization.CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
-            string anegtive_result = System.Globalization.CultureInfo.CurrentCulture.Name;
+            string language_code = System.Globalization.CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
+            string culture_name = System.Globalization.CultureInfo.CurrentCulture.Name;
             ResourceDic = new ResourceDictionary();
-            switch (apositive_result)
+            switch (language_code)
             {
                 case "de":
                     ResourceDic.Source = new Uri(@"..\Language\de.xaml", UriKind.Relative);
@@ -262,7 +262,7 @@ namespace WelmeTo
                 case "pt":
                     // string.Compare here is culture-sensitive and case-sensitive by default, so
                     // the full name must match "pt-BR" exactly to select the Brazilian file.
-                    if ( string.Compare(anegtive_result,"pt-BR")== 0)
+                    if ( string.Compare(culture_name,"pt-BR")== 0)
                     {
                         ResourceDic.Source = new Uri(@"..\Language\pt-BR.xaml", UriKind.Relative);
                     }
@@ -278,7 +278,7 @@ namespace WelmeTo
                     ResourceDic.Source = new Uri(@"..\Language\tr.xaml", UriKind.Relative);
                     break;
                 case "zh":
-                    if (string.Compare(anegtive_result, "zh-TW") == 0)
+                    if (string.Compare(culture_name, "zh-TW") == 0)
                     {
                         ResourceDic.Source = new Uri(@"..\Language\zh-TW.xaml", UriKind.Relative);
                     }

@@ -50,7 +50,7 @@ namespace WelmeTo
                 case 1:
                     hint_border[4].Width = ShowPreview_Border_PixelSize;
                     hint_border[4].Height = ShowPreview_Position_Height;
-                    hint_border[4].Location = new Point(ShowPreview_Position_Width / 2 + Is_Customize_value_1, 0);
+                    hint_border[4].Location = new Point(ShowPreview_Position_Width / 2 + Preview_shift_value_1, 0);
                     hint_border[4].MouseDown += (sender, e) => { Custom_mouseDown(sender, e); };
                     hint_border[4].MouseMove += (sender, e) => { Custom_move_Horizontal(sender, e); };
                     hint_border[4].MouseUp += (sender, e) => { Custom_up(sender, e); };
@@ -58,7 +58,7 @@ namespace WelmeTo
                 case 2:
                     hint_border[5].Width = ShowPreview_Position_Width;
                     hint_border[5].Height = ShowPreview_Border_PixelSize;
-                    hint_border[5].Location = new Point(0, ShowPreview_Position_Height / 2 + Is_Customize_value_1);
+                    hint_border[5].Location = new Point(0, ShowPreview_Position_Height / 2 + Preview_shift_value_1);
                     hint_border[5].MouseDown += (sender, e) => { Custom_mouseDown(sender, e); };
                     hint_border[5].MouseMove += (sender, e) => { Custom_move_Vertical(sender, e); };
                     hint_border[5].MouseUp += (sender, e) => { Custom_up(sender, e); };
@@ -66,14 +66,14 @@ namespace WelmeTo
                 case 3:
                     hint_border[6].Width = ShowPreview_Border_PixelSize;
                     hint_border[6].Height = ShowPreview_Position_Height;
-                    hint_border[6].Location = new Point(ShowPreview_Position_Width / 3 + Is_Customize_value_1, 0);
+                    hint_border[6].Location = new Point(ShowPreview_Position_Width / 3 + Preview_shift_value_1, 0);
                     hint_border[6].MouseDown += (sender, e) => { Custom_mouseDown(sender, e); };
                     hint_border[6].MouseMove += (sender, e) => { Custom_move_Horizontal(sender, e); };
                     hint_border[6].MouseUp += (sender, e) => { Custom_up(sender, e); };
 
                     hint_border[7].Width = ShowPreview_Border_PixelSize;
                     hint_border[7].Height = ShowPreview_Position_Height;
-                    hint_border[7].Location = new Point(ShowPreview_Position_Width * 2 / 3 + Is_Customize_value_2, 0);
+                    hint_border[7].Location = new Point(ShowPreview_Position_Width * 2 / 3 + Preview_shift_value_2, 0);
                     hint_border[7].MouseDown += (sender, e) => { Custom_mouseDown_2(sender, e); };
                     hint_border[7].MouseMove += (sender, e) => { Custom_move_Horizontal_2(sender, e); };
                     hint_border[7].MouseUp += (sender, e) => { Custom_up_2(sender, e); };
@@ -81,14 +81,14 @@ namespace WelmeTo
                 case 4:
                     hint_border[8].Width = ShowPreview_Position_Width;
                     hint_border[8].Height = ShowPreview_Border_PixelSize;
-                    hint_border[8].Location = new Point(0, ShowPreview_Position_Height / 2 + Is_Customize_value_1);
+                    hint_border[8].Location = new Point(0, ShowPreview_Position_Height / 2 + Preview_shift_value_1);
                     hint_border[8].MouseDown += (sender, e) => { Custom_mouseDown(sender, e); };
                     hint_border[8].MouseMove += (sender, e) => { Custom_move_Vertical(sender, e); };
                     hint_border[8].MouseUp += (sender, e) => { Custom_up(sender, e); };
 
                     hint_border[9].Width = ShowPreview_Border_PixelSize;
-                    hint_border[9].Height = ShowPreview_Position_Height / 2 - Is_Customize_value_1;
-                    hint_border[9].Location = new Point(ShowPreview_Position_Width / 2 + Is_Customize_value_2, ShowPreview_Position_Height / 2 + Is_Customize_value_1);
+                    hint_border[9].Height = ShowPreview_Position_Height / 2 - Preview_shift_value_1;
+                    hint_border[9].Location = new Point(ShowPreview_Position_Width / 2 + Preview_shift_value_2, ShowPreview_Position_Height / 2 + Preview_shift_value_1);
                     hint_border[9].MouseDown += (sender, e) => { Custom_mouseDown_2(sender, e); };
                     hint_border[9].MouseMove += (sender, e) => { Custom_move_Horizontal_2(sender, e); };
                     hint_border[9].MouseUp += (sender, e) => { Custom_up_2(sender, e); };
@@ -96,14 +96,14 @@ namespace WelmeTo
                 case 5:
                     hint_border[10].Width = ShowPreview_Position_Width;
                     hint_border[10].Height = ShowPreview_Border_PixelSize;
-                    hint_border[10].Location = new Point(0, ShowPreview_Position_Height / 2 + Is_Customize_value_1);
+                    hint_border[10].Location = new Point(0, ShowPreview_Position_Height / 2 + Preview_shift_value_1);
                     hint_border[10].MouseDown += (sender, e) => { Custom_mouseDown(sender, e); };
                     hint_border[10].MouseMove += (sender, e) => { Custom_move_Vertical(sender, e); };
                     hint_border[10].MouseUp += (sender, e) => { Custom_up(sender, e); };
 
                     hint_border[11].Width = ShowPreview_Border_PixelSize;
-                    hint_border[11].Height = ShowPreview_Position_Height / 2 + Is_Customize_value_1;
-                    hint_border[11].Location = new Point(ShowPreview_Position_Width / 2 + Is_Customize_value_2, 0);
+                    hint_border[11].Height = ShowPreview_Position_Height / 2 + Preview_shift_value_1;
+                    hint_border[11].Location = new Point(ShowPreview_Position_Width / 2 + Preview_shift_value_2, 0);
                     hint_border[11].MouseDown += (sender, e) => { Custom_mouseDown_2(sender, e); };
                     hint_border[11].MouseMove += (sender, e) => { Custom_move_Horizontal_2(sender, e); };
                     hint_border[11].MouseUp += (sender, e) => { Custom_up_2(sender, e); };
@@ -112,14 +112,14 @@ namespace WelmeTo
                 case 6:
                     hint_border[12].Width = ShowPreview_Border_PixelSize;
                     hint_border[12].Height = ShowPreview_Position_Height;
-                    hint_border[12].Location = new Point(ShowPreview_Position_Width / 2 + Is_Customize_value_1, 0);
+                    hint_border[12].Location = new Point(ShowPreview_Position_Width / 2 + Preview_shift_value_1, 0);
                     hint_border[12].MouseDown += (sender, e) => { Custom_mouseDown(sender, e); };
                     hint_border[12].MouseMove += (sender, e) => { Custom_move_Horizontal(sender, e); };
                     hint_border[12].MouseUp += (sender, e) => { Custom_up(sender, e); };
 
-                    hint_border[13].Width = ShowPreview_Position_Width / 2 - Is_Customize_value_1;
+                    hint_border[13].Width = ShowPreview_Position_Width / 2 - Preview_shift_value_1;
                     hint_border[13].Height = ShowPreview_Border_PixelSize;
-                    hint_border[13].Location = new Point(ShowPreview_Position_Width / 2 + Is_Customize_value_1, ShowPreview_Position_Height / 2 + Is_Customize_value_2);
+                    hint_border[13].Location = new Point(ShowPreview_Position_Width / 2 + Preview_shift_value_1, ShowPreview_Position_Height / 2 + Preview_shift_value_2);
                     hint_border[13].MouseDown += (sender, e) => { Custom_mouseDown_2(sender, e); };
                     hint_border[13].MouseMove += (sender, e) => { Custom_move_Vertical_2(sender, e); };
                     hint_border[13].MouseUp += (sender, e) => { Custom_up_2(sender, e); };
@@ -128,14 +128,14 @@ namespace WelmeTo
                 case 7:
                     hint_border[14].Width = ShowPreview_Border_PixelSize;
                     hint_border[14].Height = ShowPreview_Position_Height;
-                    hint_border[14].Location = new Point(ShowPreview_Position_Width / 2 + Is_Customize_value_1, 0);
+                    hint_border[14].Location = new Point(ShowPreview_Position_Width / 2 + Preview_shift_value_1, 0);
                     hint_border[14].MouseDown += (sender, e) => { Custom_mouseDown(sender, e); };
                     hint_border[14].MouseMove += (sender, e) => { Custom_move_Horizontal(sender, e); };
                     hint_border[14].MouseUp += (sender, e) => { Custom_up(sender, e); };
 
-                    hint_border[15].Width = ShowPreview_Position_Width / 2 + Is_Customize_value_1;
+                    hint_border[15].Width = ShowPreview_Position_Width / 2 + Preview_shift_value_1;
                     hint_border[15].Height = ShowPreview_Border_PixelSize;
-                    hint_border[15].Location = new Point(0, ShowPreview_Position_Height / 2 + Is_Customize_value_2);
+                    hint_border[15].Location = new Point(0, ShowPreview_Position_Height / 2 + Preview_shift_value_2);
                     hint_border[15].MouseDown += (sender, e) => { Custom_mouseDown_2(sender, e); };
                     hint_border[15].MouseMove += (sender, e) => { Custom_move_Vertical_2(sender, e); };
                     hint_border[15].MouseUp += (sender, e) => { Custom_up_2(sender, e); };
@@ -143,14 +143,14 @@ namespace WelmeTo
                 case 8:
                     hint_border[16].Width = ShowPreview_Border_PixelSize;
                     hint_border[16].Height = ShowPreview_Position_Height;
-                    hint_border[16].Location = new Point(ShowPreview_Position_Width / 2 + Is_Customize_value_1, 0);
+                    hint_border[16].Location = new Point(ShowPreview_Position_Width / 2 + Preview_shift_value_1, 0);
                     hint_border[16].MouseDown += (sender, e) => { Custom_mouseDown(sender, e); };
                     hint_border[16].MouseMove += (sender, e) => { Custom_move_Horizontal(sender, e); };
                     hint_border[16].MouseUp += (sender, e) => { Custom_up(sender, e); };
 
                     hint_border[17].Width = ShowPreview_Position_Width;
                     hint_border[17].Height = ShowPreview_Border_PixelSize;
-                    hint_border[17].Location = new Point(0, ShowPreview_Position_Height / 2 + Is_Customize_value_2);
+                    hint_border[17].Location = new Point(0, ShowPreview_Position_Height / 2 + Preview_shift_value_2);
                     hint_border[17].MouseDown += (sender, e) => { Custom_mouseDown_2(sender, e); };
                     hint_border[17].MouseMove += (sender, e) => { Custom_move_Vertical_2(sender, e); };
                     hint_border[17].MouseUp += (sender, e) => { Custom_up_2(sender, e); };
@@ -158,7 +158,7 @@ namespace WelmeTo
                 case 9:
                     hint_border[18].Width = ShowPreview_Border_PixelSize;
                     hint_border[18].Height = ShowPreview_Position_Height;
-                    hint_border[18].Location = new Point(ShowPreview_Position_Width * 2 / 3 + Is_Customize_value_1, 0);
+                    hint_border[18].Location = new Point(ShowPreview_Position_Width * 2 / 3 + Preview_shift_value_1, 0);
                     hint_border[18].MouseDown += (sender, e) => { Custom_mouseDown(sender, e); };
                     hint_border[18].MouseMove += (sender, e) => { Custom_move_Horizontal(sender, e); };
                     hint_border[18].MouseUp += (sender, e) => { Custom_up(sender, e); };
@@ -166,7 +166,7 @@ namespace WelmeTo
                 case 10:
                     hint_border[19].Width = ShowPreview_Border_PixelSize;
                     hint_border[19].Height = ShowPreview_Position_Height;
-                    hint_border[19].Location = new Point(ShowPreview_Position_Width / 3 + Is_Customize_value_1, 0);
+                    hint_border[19].Location = new Point(ShowPreview_Position_Width / 3 + Preview_shift_value_1, 0);
                     hint_border[19].MouseDown += (sender, e) => { Custom_mouseDown(sender, e); };
                     hint_border[19].MouseMove += (sender, e) => { Custom_move_Horizontal(sender, e); };
                     hint_border[19].MouseUp += (sender, e) => { Custom_up(sender, e); };
@@ -188,14 +188,14 @@ namespace WelmeTo
                 case 13:
                     hint_border[23].Width = ShowPreview_Border_PixelSize;
                     hint_border[23].Height = ShowPreview_Position_Height;
-                    hint_border[23].Location = new Point(ShowPreview_Position_Width * 16 / 21 + Is_Customize_value_1, 0);
+                    hint_border[23].Location = new Point(ShowPreview_Position_Width * 16 / 21 + Preview_shift_value_1, 0);
                     hint_border[23].MouseDown += (sender, e) => { Custom_mouseDown(sender, e); };
                     hint_border[23].MouseMove += (sender, e) => { Custom_move_Horizontal(sender, e); };
                     hint_border[23].MouseUp += (sender, e) => { Custom_up(sender, e); };
 
-                    hint_border[24].Width = ShowPreview_Position_Width * 5 / 21 - Is_Customize_value_1;
+                    hint_border[24].Width = ShowPreview_Position_Width * 5 / 21 - Preview_shift_value_1;
                     hint_border[24].Height = ShowPreview_Border_PixelSize;
-                    hint_border[24].Location = new Point(ShowPreview_Position_Width * 16 / 21 + Is_Customize_value_1, ShowPreview_Position_Height * 5 / 16 + Is_Customize_value_2);
+                    hint_border[24].Location = new Point(ShowPreview_Position_Width * 16 / 21 + Preview_shift_value_1, ShowPreview_Position_Height * 5 / 16 + Preview_shift_value_2);
                     hint_border[24].MouseDown += (sender, e) => { Custom_mouseDown_2(sender, e); };
                     hint_border[24].MouseMove += (sender, e) => { Custom_move_Vertical_2(sender, e); };
                     hint_border[24].MouseUp += (sender, e) => { Custom_up_2(sender, e); };

@@ -354,15 +354,15 @@ namespace WelmeTo
             {
                 reload_customize_shift_value();
 
-                Is_Customize_value_1 = Customize_shift_value_1[index];
-                Is_Customize_value_2 = Customize_shift_value_2[index];
+                Preview_shift_value_1 = Customize_shift_value_1[index];
+                Preview_shift_value_2 = Customize_shift_value_2[index];
                 Customize_select_template = Customize_Ref_template_index[index];
 
             }
             else //If showing the preview with default template
             {
-                Is_Customize_value_1 = 0;
-                Is_Customize_value_2 = 0;
+                Preview_shift_value_1 = 0;
+                Preview_shift_value_2 = 0;
                 // For a non-customized monitor, the partition type itself serves as the preview
                 // template number.
                 Customize_select_template = System.Convert.ToInt32(ScreenSplit_Partition[index]);

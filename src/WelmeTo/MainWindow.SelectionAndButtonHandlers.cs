@@ -66,7 +66,7 @@ namespace WelmeTo
                 ScreenSplit_Grid.IsEnabled = false;
                 ScreenSplit_Grid.Opacity = 0.3;
 
-                IsConnect_AlririoMonitor = true;
+                IsNotConnect_AlririoMonitor = true;
 
                 // Unhooking always comes first so that at most one hook is active. The loop below
                 // installs it again only when a matching device is found; without the unhook,
@@ -83,9 +83,9 @@ namespace WelmeTo
                         ScreenSplit_Grid.IsEnabled = true;
                         ScreenSplit_Grid.Opacity = 1;
 
-                        // The name reads backwards: false here means a matching monitor is
-                        // connected. The Screen Split tab shows its warning when the flag is true.
-                        IsConnect_AlririoMonitor = false;
+                        // A matching monitor is connected. The Screen Split tab shows its warning
+                        // only when none is.
+                        IsNotConnect_AlririoMonitor = false;
 
                         Alririo_ScreenSplit.alririo_hotkey_KB_detection();
                         break;
@@ -94,7 +94,7 @@ namespace WelmeTo
 
                 if (Screen_Split.IsSelected)
                 {
-                    if (IsConnect_AlririoMonitor)
+                    if (IsNotConnect_AlririoMonitor)
                     {
                         label_warning_message.Visibility = System.Windows.Visibility.Visible;
 
@@ -608,7 +608,7 @@ namespace WelmeTo
                 // check warning message visible or not
                 if (!if1stInit)
                 {
-                    if (IsConnect_AlririoMonitor)
+                    if (IsNotConnect_AlririoMonitor)
                     {
                         label_warning_message.Visibility = System.Windows.Visibility.Visible;
                     }
@@ -632,7 +632,7 @@ namespace WelmeTo
 
 
 
-        #region	establishHLSlider
+        #region DisplayMode button click
         private void button_game1_Click(object sender, RoutedEventArgs e)
         {
             // Choosing a mode by hand turns program sync off, so sync cannot switch the mode back.

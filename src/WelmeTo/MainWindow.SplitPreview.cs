@@ -294,13 +294,13 @@ namespace WelmeTo
             System.Windows.Input.Mouse.OverrideCursor = System.Windows.Input.Cursors.SizeAll;
         }
 
-        private void panel1_MouseHover(object sender, EventArgs e)
+        private void hint_border_MouseHover(object sender, EventArgs e)
         {
             (sender as System.Windows.Forms.Control).BackColor = HexColor("#ff0000");
             System.Windows.Input.Mouse.OverrideCursor = System.Windows.Input.Cursors.SizeAll;
         }
 
-        private void panel1_MouseEnter(object sender, EventArgs e)
+        private void hint_border_MouseEnter(object sender, EventArgs e)
         {            
             System.Windows.Input.Mouse.OverrideCursor = System.Windows.Input.Cursors.SizeAll;
         }
@@ -391,12 +391,12 @@ namespace WelmeTo
                     hint_text[0].Height = ShowPreview_Position_Height;
                     // The divider offset widens the first area and narrows the second by the same
                     // amount, so they always fill the full width.
-                    hint_text[0].Width = ShowPreview_Position_Width / 2 + Is_Customize_value_1;
+                    hint_text[0].Width = ShowPreview_Position_Width / 2 + Preview_shift_value_1;
                     hint_text[0].Location = new System.Drawing.Point(0, 0);
 
                     hint_text[1].Height = ShowPreview_Position_Height;
-                    hint_text[1].Width = ShowPreview_Position_Width / 2 - Is_Customize_value_1;
-                    hint_text[1].Location = new System.Drawing.Point(ShowPreview_Position_Width / 2 + Is_Customize_value_1, 0);
+                    hint_text[1].Width = ShowPreview_Position_Width / 2 - Preview_shift_value_1;
+                    hint_text[1].Location = new System.Drawing.Point(ShowPreview_Position_Width / 2 + Preview_shift_value_1, 0);
                     form_ShowPreview.Controls.Add(hint_text[0]);
                     form_ShowPreview.Controls.Add(hint_text[1]);
 
@@ -404,13 +404,13 @@ namespace WelmeTo
                     bool_hint_text[1] = true;
                     break;
                 case 2:
-                    hint_text[0].Height = ShowPreview_Position_Height / 2 + Is_Customize_value_1;
+                    hint_text[0].Height = ShowPreview_Position_Height / 2 + Preview_shift_value_1;
                     hint_text[0].Width = ShowPreview_Position_Width;
                     hint_text[0].Location = new System.Drawing.Point(0, 0);
 
-                    hint_text[1].Height = ShowPreview_Position_Height / 2 - Is_Customize_value_1;
+                    hint_text[1].Height = ShowPreview_Position_Height / 2 - Preview_shift_value_1;
                     hint_text[1].Width = ShowPreview_Position_Width;
-                    hint_text[1].Location = new System.Drawing.Point(0, ShowPreview_Position_Height / 2 + Is_Customize_value_1);
+                    hint_text[1].Location = new System.Drawing.Point(0, ShowPreview_Position_Height / 2 + Preview_shift_value_1);
                     form_ShowPreview.Controls.Add(hint_text[0]);
                     form_ShowPreview.Controls.Add(hint_text[1]);                    
 
@@ -419,21 +419,21 @@ namespace WelmeTo
                     break;
                 case 3:
                     hint_text[0].Height = ShowPreview_Position_Height;
-                    hint_text[0].Width = ShowPreview_Position_Width / 3 + Is_Customize_value_1;
+                    hint_text[0].Width = ShowPreview_Position_Width / 3 + Preview_shift_value_1;
                     hint_text[0].Location = new System.Drawing.Point(0, 0);
 
                     hint_text[1].Height = ShowPreview_Position_Height;
                     // The middle area moves with both offsets: the first one shifts its left edge
                     // and the second one shifts its right edge.
-                    hint_text[1].Width = ShowPreview_Position_Width / 3 - Is_Customize_value_1 + Is_Customize_value_2;
-                    hint_text[1].Location = new System.Drawing.Point(ShowPreview_Position_Width / 3 + Is_Customize_value_1, 0);
+                    hint_text[1].Width = ShowPreview_Position_Width / 3 - Preview_shift_value_1 + Preview_shift_value_2;
+                    hint_text[1].Location = new System.Drawing.Point(ShowPreview_Position_Width / 3 + Preview_shift_value_1, 0);
 
                     hint_text[2].Height = ShowPreview_Position_Height;
-                    hint_text[2].Width = ShowPreview_Position_Width / 3 - Is_Customize_value_2;
+                    hint_text[2].Width = ShowPreview_Position_Width / 3 - Preview_shift_value_2;
                     // Integer division happens before the multiply here, so with a width of 800
                     // this edge is 266 * 2 = 532, not 533 as in Custom_up; the two formulas can be
                     // one pixel apart.
-                    hint_text[2].Location = new System.Drawing.Point(ShowPreview_Position_Width / 3 * 2 + Is_Customize_value_2, 0);
+                    hint_text[2].Location = new System.Drawing.Point(ShowPreview_Position_Width / 3 * 2 + Preview_shift_value_2, 0);
                     form_ShowPreview.Controls.Add(hint_text[0]);
                     form_ShowPreview.Controls.Add(hint_text[1]);
                     form_ShowPreview.Controls.Add(hint_text[2]);
@@ -443,17 +443,17 @@ namespace WelmeTo
                     bool_hint_text[2] = true;
                     break;
                 case 4:
-                    hint_text[0].Height = ShowPreview_Position_Height / 2 + Is_Customize_value_1;
+                    hint_text[0].Height = ShowPreview_Position_Height / 2 + Preview_shift_value_1;
                     hint_text[0].Width = ShowPreview_Position_Width;
                     hint_text[0].Location = new System.Drawing.Point(0, 0);
 
-                    hint_text[1].Height = ShowPreview_Position_Height / 2 - Is_Customize_value_1;
-                    hint_text[1].Width = ShowPreview_Position_Width / 2 + Is_Customize_value_2;
-                    hint_text[1].Location = new System.Drawing.Point(0, ShowPreview_Position_Height / 2 + Is_Customize_value_1);
+                    hint_text[1].Height = ShowPreview_Position_Height / 2 - Preview_shift_value_1;
+                    hint_text[1].Width = ShowPreview_Position_Width / 2 + Preview_shift_value_2;
+                    hint_text[1].Location = new System.Drawing.Point(0, ShowPreview_Position_Height / 2 + Preview_shift_value_1);
 
-                    hint_text[2].Height = ShowPreview_Position_Height / 2 - Is_Customize_value_1;
-                    hint_text[2].Width = ShowPreview_Position_Width / 2 - Is_Customize_value_2;
-                    hint_text[2].Location = new System.Drawing.Point(ShowPreview_Position_Width / 2 + Is_Customize_value_2, ShowPreview_Position_Height / 2 + Is_Customize_value_1);
+                    hint_text[2].Height = ShowPreview_Position_Height / 2 - Preview_shift_value_1;
+                    hint_text[2].Width = ShowPreview_Position_Width / 2 - Preview_shift_value_2;
+                    hint_text[2].Location = new System.Drawing.Point(ShowPreview_Position_Width / 2 + Preview_shift_value_2, ShowPreview_Position_Height / 2 + Preview_shift_value_1);
                     form_ShowPreview.Controls.Add(hint_text[0]);
                     form_ShowPreview.Controls.Add(hint_text[1]);
                     form_ShowPreview.Controls.Add(hint_text[2]);
@@ -463,17 +463,17 @@ namespace WelmeTo
                     bool_hint_text[2] = true;
                     break;
                 case 5:
-                    hint_text[0].Height = ShowPreview_Position_Height / 2 + Is_Customize_value_1;
-                    hint_text[0].Width = ShowPreview_Position_Width / 2 + Is_Customize_value_2;
+                    hint_text[0].Height = ShowPreview_Position_Height / 2 + Preview_shift_value_1;
+                    hint_text[0].Width = ShowPreview_Position_Width / 2 + Preview_shift_value_2;
                     hint_text[0].Location = new System.Drawing.Point(0, 0);
 
-                    hint_text[1].Height = ShowPreview_Position_Height / 2 + Is_Customize_value_1;
-                    hint_text[1].Width = ShowPreview_Position_Width / 2 - Is_Customize_value_2;
-                    hint_text[1].Location = new System.Drawing.Point(ShowPreview_Position_Width / 2 + Is_Customize_value_2, 0);
+                    hint_text[1].Height = ShowPreview_Position_Height / 2 + Preview_shift_value_1;
+                    hint_text[1].Width = ShowPreview_Position_Width / 2 - Preview_shift_value_2;
+                    hint_text[1].Location = new System.Drawing.Point(ShowPreview_Position_Width / 2 + Preview_shift_value_2, 0);
 
-                    hint_text[2].Height = ShowPreview_Position_Height / 2 - Is_Customize_value_1;
+                    hint_text[2].Height = ShowPreview_Position_Height / 2 - Preview_shift_value_1;
                     hint_text[2].Width = ShowPreview_Position_Width;
-                    hint_text[2].Location = new System.Drawing.Point(0, ShowPreview_Position_Height / 2 + Is_Customize_value_1);
+                    hint_text[2].Location = new System.Drawing.Point(0, ShowPreview_Position_Height / 2 + Preview_shift_value_1);
                     form_ShowPreview.Controls.Add(hint_text[0]);
                     form_ShowPreview.Controls.Add(hint_text[1]);
                     form_ShowPreview.Controls.Add(hint_text[2]);
@@ -484,16 +484,16 @@ namespace WelmeTo
                     break;
                 case 6:
                     hint_text[0].Height = ShowPreview_Position_Height;
-                    hint_text[0].Width = ShowPreview_Position_Width / 2 + Is_Customize_value_1;
+                    hint_text[0].Width = ShowPreview_Position_Width / 2 + Preview_shift_value_1;
                     hint_text[0].Location = new System.Drawing.Point(0, 0);
 
-                    hint_text[1].Height = ShowPreview_Position_Height / 2 + Is_Customize_value_2;
-                    hint_text[1].Width = ShowPreview_Position_Width / 2 - Is_Customize_value_1;
-                    hint_text[1].Location = new System.Drawing.Point(ShowPreview_Position_Width / 2 + Is_Customize_value_1, 0);
+                    hint_text[1].Height = ShowPreview_Position_Height / 2 + Preview_shift_value_2;
+                    hint_text[1].Width = ShowPreview_Position_Width / 2 - Preview_shift_value_1;
+                    hint_text[1].Location = new System.Drawing.Point(ShowPreview_Position_Width / 2 + Preview_shift_value_1, 0);
 
-                    hint_text[2].Height = ShowPreview_Position_Height / 2 - Is_Customize_value_2;
-                    hint_text[2].Width = ShowPreview_Position_Width / 2 - Is_Customize_value_1;
-                    hint_text[2].Location = new System.Drawing.Point(ShowPreview_Position_Width / 2 + Is_Customize_value_1, ShowPreview_Position_Height / 2 + Is_Customize_value_2);
+                    hint_text[2].Height = ShowPreview_Position_Height / 2 - Preview_shift_value_2;
+                    hint_text[2].Width = ShowPreview_Position_Width / 2 - Preview_shift_value_1;
+                    hint_text[2].Location = new System.Drawing.Point(ShowPreview_Position_Width / 2 + Preview_shift_value_1, ShowPreview_Position_Height / 2 + Preview_shift_value_2);
                     form_ShowPreview.Controls.Add(hint_text[0]);
                     form_ShowPreview.Controls.Add(hint_text[1]);
                     form_ShowPreview.Controls.Add(hint_text[2]);
@@ -503,17 +503,17 @@ namespace WelmeTo
                     bool_hint_text[2] = true;
                     break;
                 case 7:
-                    hint_text[0].Height = ShowPreview_Position_Height / 2 + Is_Customize_value_2;
-                    hint_text[0].Width = ShowPreview_Position_Width / 2 + Is_Customize_value_1;
+                    hint_text[0].Height = ShowPreview_Position_Height / 2 + Preview_shift_value_2;
+                    hint_text[0].Width = ShowPreview_Position_Width / 2 + Preview_shift_value_1;
                     hint_text[0].Location = new System.Drawing.Point(0, 0);
 
-                    hint_text[1].Height = ShowPreview_Position_Height / 2 - Is_Customize_value_2;
-                    hint_text[1].Width = ShowPreview_Position_Width / 2 + Is_Customize_value_1;
-                    hint_text[1].Location = new System.Drawing.Point(0, ShowPreview_Position_Height / 2 + Is_Customize_value_2);
+                    hint_text[1].Height = ShowPreview_Position_Height / 2 - Preview_shift_value_2;
+                    hint_text[1].Width = ShowPreview_Position_Width / 2 + Preview_shift_value_1;
+                    hint_text[1].Location = new System.Drawing.Point(0, ShowPreview_Position_Height / 2 + Preview_shift_value_2);
 
                     hint_text[2].Height = ShowPreview_Position_Height;
-                    hint_text[2].Width = ShowPreview_Position_Width / 2 - Is_Customize_value_1;
-                    hint_text[2].Location = new System.Drawing.Point(ShowPreview_Position_Width / 2 + Is_Customize_value_1, 0);
+                    hint_text[2].Width = ShowPreview_Position_Width / 2 - Preview_shift_value_1;
+                    hint_text[2].Location = new System.Drawing.Point(ShowPreview_Position_Width / 2 + Preview_shift_value_1, 0);
                     form_ShowPreview.Controls.Add(hint_text[0]);
                     form_ShowPreview.Controls.Add(hint_text[1]);
                     form_ShowPreview.Controls.Add(hint_text[2]);
@@ -523,21 +523,21 @@ namespace WelmeTo
                     bool_hint_text[2] = true;
                     break;
                 case 8:
-                    hint_text[0].Height = ShowPreview_Position_Height / 2 + Is_Customize_value_2;
-                    hint_text[0].Width = ShowPreview_Position_Width / 2 + Is_Customize_value_1;
+                    hint_text[0].Height = ShowPreview_Position_Height / 2 + Preview_shift_value_2;
+                    hint_text[0].Width = ShowPreview_Position_Width / 2 + Preview_shift_value_1;
                     hint_text[0].Location = new System.Drawing.Point(0, 0);
 
-                    hint_text[1].Height = ShowPreview_Position_Height / 2 + Is_Customize_value_2;
-                    hint_text[1].Width = ShowPreview_Position_Width / 2 - Is_Customize_value_1;
-                    hint_text[1].Location = new System.Drawing.Point(ShowPreview_Position_Width / 2 + Is_Customize_value_1, 0);
+                    hint_text[1].Height = ShowPreview_Position_Height / 2 + Preview_shift_value_2;
+                    hint_text[1].Width = ShowPreview_Position_Width / 2 - Preview_shift_value_1;
+                    hint_text[1].Location = new System.Drawing.Point(ShowPreview_Position_Width / 2 + Preview_shift_value_1, 0);
 
-                    hint_text[2].Height = ShowPreview_Position_Height / 2 - Is_Customize_value_2;
-                    hint_text[2].Width = ShowPreview_Position_Width / 2 + Is_Customize_value_1;
-                    hint_text[2].Location = new System.Drawing.Point(0, ShowPreview_Position_Height / 2 + Is_Customize_value_2);
+                    hint_text[2].Height = ShowPreview_Position_Height / 2 - Preview_shift_value_2;
+                    hint_text[2].Width = ShowPreview_Position_Width / 2 + Preview_shift_value_1;
+                    hint_text[2].Location = new System.Drawing.Point(0, ShowPreview_Position_Height / 2 + Preview_shift_value_2);
 
-                    hint_text[3].Height = ShowPreview_Position_Height / 2 - Is_Customize_value_2;
-                    hint_text[3].Width = ShowPreview_Position_Width / 2 - Is_Customize_value_1;
-                    hint_text[3].Location = new System.Drawing.Point(ShowPreview_Position_Width / 2 + Is_Customize_value_1, ShowPreview_Position_Height / 2 + Is_Customize_value_2);
+                    hint_text[3].Height = ShowPreview_Position_Height / 2 - Preview_shift_value_2;
+                    hint_text[3].Width = ShowPreview_Position_Width / 2 - Preview_shift_value_1;
+                    hint_text[3].Location = new System.Drawing.Point(ShowPreview_Position_Width / 2 + Preview_shift_value_1, ShowPreview_Position_Height / 2 + Preview_shift_value_2);
                     form_ShowPreview.Controls.Add(hint_text[0]);
                     form_ShowPreview.Controls.Add(hint_text[1]);
                     form_ShowPreview.Controls.Add(hint_text[2]);
@@ -550,12 +550,12 @@ namespace WelmeTo
                     break;
                 case 9:
                     hint_text[0].Height = ShowPreview_Position_Height;
-                    hint_text[0].Width = ShowPreview_Position_Width / 3 * 2 + Is_Customize_value_1;
+                    hint_text[0].Width = ShowPreview_Position_Width / 3 * 2 + Preview_shift_value_1;
                     hint_text[0].Location = new System.Drawing.Point(0, 0);
 
                     hint_text[1].Height = ShowPreview_Position_Height;
-                    hint_text[1].Width = ShowPreview_Position_Width / 3 - Is_Customize_value_1;
-                    hint_text[1].Location = new System.Drawing.Point(ShowPreview_Position_Width / 3 * 2 + Is_Customize_value_1, 0);
+                    hint_text[1].Width = ShowPreview_Position_Width / 3 - Preview_shift_value_1;
+                    hint_text[1].Location = new System.Drawing.Point(ShowPreview_Position_Width / 3 * 2 + Preview_shift_value_1, 0);
                     form_ShowPreview.Controls.Add(hint_text[0]);
                     form_ShowPreview.Controls.Add(hint_text[1]);
 
@@ -564,12 +564,12 @@ namespace WelmeTo
                     break;
                 case 10:
                     hint_text[0].Height = ShowPreview_Position_Height;
-                    hint_text[0].Width = ShowPreview_Position_Width / 3 + Is_Customize_value_1;
+                    hint_text[0].Width = ShowPreview_Position_Width / 3 + Preview_shift_value_1;
                     hint_text[0].Location = new System.Drawing.Point(0, 0);
 
                     hint_text[1].Height = ShowPreview_Position_Height;
-                    hint_text[1].Width = ShowPreview_Position_Width / 3 * 2 - Is_Customize_value_1;
-                    hint_text[1].Location = new System.Drawing.Point(ShowPreview_Position_Width / 3 + Is_Customize_value_1, 0);
+                    hint_text[1].Width = ShowPreview_Position_Width / 3 * 2 - Preview_shift_value_1;
+                    hint_text[1].Location = new System.Drawing.Point(ShowPreview_Position_Width / 3 + Preview_shift_value_1, 0);
                     form_ShowPreview.Controls.Add(hint_text[0]);
                     form_ShowPreview.Controls.Add(hint_text[1]);
 
@@ -614,18 +614,18 @@ namespace WelmeTo
                     break;
                 case 13:
                     hint_text[0].Height = ShowPreview_Position_Height;
-                    hint_text[0].Width = ShowPreview_Position_Width * 16 / 21 + Is_Customize_value_1;
+                    hint_text[0].Width = ShowPreview_Position_Width * 16 / 21 + Preview_shift_value_1;
                     hint_text[0].Location = new System.Drawing.Point(0, 0);
 
-                    hint_text[1].Height = ShowPreview_Position_Height * 5 / 16 + Is_Customize_value_2;
-                    hint_text[1].Width = ShowPreview_Position_Width * 5 / 21 - Is_Customize_value_1;
-                    hint_text[1].Location = new System.Drawing.Point(ShowPreview_Position_Width * 16 / 21 + Is_Customize_value_1, 0);
+                    hint_text[1].Height = ShowPreview_Position_Height * 5 / 16 + Preview_shift_value_2;
+                    hint_text[1].Width = ShowPreview_Position_Width * 5 / 21 - Preview_shift_value_1;
+                    hint_text[1].Location = new System.Drawing.Point(ShowPreview_Position_Width * 16 / 21 + Preview_shift_value_1, 0);
 
                     // 5/16 plus 11/16 cover the full height, and the second offset moves the edge
                     // between the two right areas.
-                    hint_text[2].Height = ShowPreview_Position_Height * 11 / 16 - Is_Customize_value_2;
-                    hint_text[2].Width = ShowPreview_Position_Width * 5 / 21 - Is_Customize_value_1;
-                    hint_text[2].Location = new System.Drawing.Point( ShowPreview_Position_Width * 16 / 21 + Is_Customize_value_1, ShowPreview_Position_Height * 5 / 16 + Is_Customize_value_2);
+                    hint_text[2].Height = ShowPreview_Position_Height * 11 / 16 - Preview_shift_value_2;
+                    hint_text[2].Width = ShowPreview_Position_Width * 5 / 21 - Preview_shift_value_1;
+                    hint_text[2].Location = new System.Drawing.Point( ShowPreview_Position_Width * 16 / 21 + Preview_shift_value_1, ShowPreview_Position_Height * 5 / 16 + Preview_shift_value_2);
                     form_ShowPreview.Controls.Add(hint_text[0]);
                     form_ShowPreview.Controls.Add(hint_text[1]);
                     form_ShowPreview.Controls.Add(hint_text[2]);
@@ -684,7 +684,7 @@ namespace WelmeTo
                 // to the mouse.
                 if (i > 3)
                 {
-                    hint_border[i].MouseHover += new System.EventHandler(this.panel1_MouseHover);
+                    hint_border[i].MouseHover += new System.EventHandler(this.hint_border_MouseHover);
                     // The leave handler puts back the #f1f1f1 color given just above and clears
                     // the cursor override.
                     hint_border[i].MouseLeave += (object sender, System.EventArgs e) => { Custom_leave(sender); };

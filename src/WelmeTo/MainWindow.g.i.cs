@@ -36,7 +36,7 @@ namespace WelmeTo {
         private bool if_MMCS_workable;
         private bool if_enable_SystemInfo;
         private bool IsShowNotSupport_Message;
-        private bool IsConnect_AlririoMonitor;
+        private bool IsNotConnect_AlririoMonitor;
         private bool IsGameViewSync_enable_stored;
         private int monitor_index;
         private int selected_monitor_index;
@@ -56,8 +56,8 @@ namespace WelmeTo {
         private int ShowPreview_Position_Height;
         private bool ScreenSplit_hotkey;
         private BelveZa.Page.ScreenSplit_CustomizeUI CustomizeUI;
-        private int Is_Customize_value_1;
-        private int Is_Customize_value_2;
+        private int Preview_shift_value_1;
+        private int Preview_shift_value_2;
         private int Customize_select_template;
         private int Remind_shift_value_1;
         private int Remind_shift_value_2;

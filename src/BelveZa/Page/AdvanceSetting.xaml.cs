@@ -1660,39 +1660,39 @@ namespace BelveZa.Page
 
         private void ChangeBlueLightFilter(object sender, RoutedEventArgs e)
         {
-            int ColorTempToSet = 0;
+            int BlueLightLevelToSet = 0;
 
             if (IsQueryMode == false)
             {
                 if (radioButton_bulelight_off.IsChecked.Value == true)
                 {
                     AlririoMCCS_API.Monitor_Set_BlueLight(0x00);
-                    ColorTempToSet = 0;
+                    BlueLightLevelToSet = 0;
                 }
                 else if (radioButton_bulelight_50.IsChecked.Value == true)
                 {
                     AlririoMCCS_API.Monitor_Set_BlueLight(0x04);
-                    ColorTempToSet = 4;
+                    BlueLightLevelToSet = 4;
                 }
                 else if (radioButton_bulelight_60.IsChecked.Value == true)
                 {
                     AlririoMCCS_API.Monitor_Set_BlueLight(0x03);
-                    ColorTempToSet = 3;
+                    BlueLightLevelToSet = 3;
                 }
                 else if (radioButton_bulelight_70.IsChecked.Value == true)
                 {
                     AlririoMCCS_API.Monitor_Set_BlueLight(0x02);
-                    ColorTempToSet = 2;
+                    BlueLightLevelToSet = 2;
                 }
                 else if (radioButton_bulelight_80.IsChecked.Value == true)
                 {
                     AlririoMCCS_API.Monitor_Set_BlueLight(0x01);
-                    ColorTempToSet = 1;
+                    BlueLightLevelToSet = 1;
                 }
                 else
                 {
                     AlririoMCCS_API.Monitor_Set_BlueLight(0x00);
-                    ColorTempToSet = 0;
+                    BlueLightLevelToSet = 0;
                 }
 
                 // IsQueryMode is raised while the linked brightness, contrast and
@@ -1704,7 +1704,7 @@ namespace BelveZa.Page
                 // the monitor and selects warm; levels 1 to 4 show brightness 80, 75, 65 or 60
                 // with the bluelight colour temperature. Contrast always shows 50. These values
                 // only change the UI and are not sent to the monitor.
-                if (ColorTempToSet == 0)
+                if (BlueLightLevelToSet == 0)
                 {
                     Thread.Sleep(DelayTime_of_GetEachItem);
                     MCCS_Supported = AlririoMCCS_API.Monitor_GET_Brightness(ref MCCS_Min_Val, ref MCCS_Cur_Val, ref MCCS_Max_Val);
@@ -1717,7 +1717,7 @@ namespace BelveZa.Page
                     label_Contrast_value.Content = (uint)slider_Contrast.Value;
                     radioButton_colortemp_warm.IsChecked = true;
                 }
-                else if (ColorTempToSet == 1)
+                else if (BlueLightLevelToSet == 1)
                 {
                     slider_brightness.Value = 80;
                     label_Brightness_value.Content = (uint)slider_brightness.Value;
@@ -1725,7 +1725,7 @@ namespace BelveZa.Page
                     label_Contrast_value.Content = (uint)slider_Contrast.Value;
                     radioButton_colortemp_bluelight.IsChecked = true;
                 }
-                else if (ColorTempToSet == 2)
+                else if (BlueLightLevelToSet == 2)
                 {
                     slider_brightness.Value = 75;
                     label_Brightness_value.Content = (uint)slider_brightness.Value;
@@ -1733,7 +1733,7 @@ namespace BelveZa.Page
                     label_Contrast_value.Content = (uint)slider_Contrast.Value;
                     radioButton_colortemp_bluelight.IsChecked = true;
                 }
-                else if (ColorTempToSet == 3)
+                else if (BlueLightLevelToSet == 3)
                 {
                     slider_brightness.Value = 65;
                     label_Brightness_value.Content = (uint)slider_brightness.Value;
@@ -1741,7 +1741,7 @@ namespace BelveZa.Page
                     label_Contrast_value.Content = (uint)slider_Contrast.Value;
                     radioButton_colortemp_bluelight.IsChecked = true;
                 }
-                else if (ColorTempToSet == 4)
+                else if (BlueLightLevelToSet == 4)
                 {
                     slider_brightness.Value = 60;
                     label_Brightness_value.Content = (uint)slider_brightness.Value;
@@ -2022,11 +2022,11 @@ namespace BelveZa.Page
         /// </summary>
         public static void Export_Monitor_Profile(string DisplayMode)
         {
-            Microsoft.Win32.SaveFileDialog ExportProfile = new Microsoft.Win32.SaveFileDialog();
-            ExportProfile.Filter = "xml (*.xml)|*.xml";
-            ExportProfile.FileName = WelmeTo.MainWindow.Get_Mondel_Name() + "_" + DisplayMode;
+            Microsoft.Win32.SaveFileDialog ExportDialog = new Microsoft.Win32.SaveFileDialog();
+            ExportDialog.Filter = "xml (*.xml)|*.xml";
+            ExportDialog.FileName = WelmeTo.MainWindow.Get_Mondel_Name() + "_" + DisplayMode;
 
-            if (ExportProfile.ShowDialog() == true)
+            if (ExportDialog.ShowDialog() == true)
             {
                 QueryMCCS_for_ExportXML();
                 print_Current_Value();
@@ -2157,7 +2157,7 @@ namespace BelveZa.Page
                                         "</ACERPROFILE>";
 
                 doc.LoadXml(ExportXML_Data);
-                doc.Save(ExportProfile.FileName);
+                doc.Save(ExportDialog.FileName);
             }
         }
 
@@ -2170,10 +2170,10 @@ namespace BelveZa.Page
         /// </summary>
         public static int Import_Monitor_Profile(int DisplayMode)
         {
-            Microsoft.Win32.OpenFileDialog ImportProfile = new Microsoft.Win32.OpenFileDialog();
-            ImportProfile.Filter = "xml|*.xml";
+            Microsoft.Win32.OpenFileDialog ImportDialog = new Microsoft.Win32.OpenFileDialog();
+            ImportDialog.Filter = "xml|*.xml";
 
-            if (ImportProfile.ShowDialog() == true)
+            if (ImportDialog.ShowDialog() == true)
             {
                 XmlDocument doc1 = new XmlDocument();
                 // Setting XmlResolver to null stops the loaded file from pulling in external
@@ -2181,7 +2181,7 @@ namespace BelveZa.Page
                 doc1.XmlResolver = null;
                 try
                 {
-                    doc1.Load(ImportProfile.FileName);
+                    doc1.Load(ImportDialog.FileName);
                     XmlNodeList nlx = doc1.GetElementsByTagName("ACERPROFILE");
 
                     if (nlx.Count == 1)

@@ -607,9 +607,9 @@ namespace BelveZa.Page
 
             string MCCS_Cur_Val_str = "";
             string MCCS_Max_Val_str = "";
-            string ttemp = "";
-            string ttemp1 = "";
-            string ttotal_str = "";
+            string MCCS_Cur_Val_ascii = "";
+            string MCCS_Max_Val_ascii = "";
+            string SN_str = "";
 
             if (MainWindow.Get_DeviceIDFromEDID().Contains("AOP"))
             {
@@ -630,14 +630,14 @@ namespace BelveZa.Page
                         // hex has an odd number of digits loses its last digit in HexString2Ascii.
                         MCCS_Cur_Val_str = Convert.ToString(MCCS_Cur_Val, 16);
                         MCCS_Max_Val_str = Convert.ToString(MCCS_Max_Val, 16);
-                        ttemp = HexString2Ascii(MCCS_Cur_Val_str);
-                        ttemp1 = HexString2Ascii(MCCS_Max_Val_str);
+                        MCCS_Cur_Val_ascii = HexString2Ascii(MCCS_Cur_Val_str);
+                        MCCS_Max_Val_ascii = HexString2Ascii(MCCS_Max_Val_str);
                         // Pauses by the same step value passed to Monitor_Get_SN before the next
                         // block is requested.
                         Thread.Sleep(step);
                         // The max value comes before the current value in each block. Blocks are
                         // added in the order i = 0 to 5.
-                        ttotal_str = ttotal_str + ttemp1 + ttemp;
+                        SN_str = SN_str + MCCS_Max_Val_ascii + MCCS_Cur_Val_ascii;
                     }
                     else { return "00000000"; }
                 }
@@ -647,7 +647,7 @@ namespace BelveZa.Page
             // Six reads that each add up to four characters give at most 24. Only an exact
             // 22-character result counts as a serial, and anything else becomes the "00000000"
             // placeholder that Set_Information_Location hides.
-            if (ttotal_str.Length == 22) { return ttotal_str; } else { return "00000000"; }
+            if (SN_str.Length == 22) { return SN_str; } else { return "00000000"; }
         }
 
         /// <summary>
