@@ -368,8 +368,6 @@ namespace WelmeTo
         /// </summary>
         private void Get_Cur_Monitor_Partition_setting()
         {
-            int monitor_index = comboBox_list_model.SelectedIndex;
-
             // The selected monitor's position in comboBox_list_model is used directly as the index
             // into ScreenSplit_Partition. Both must therefore list monitors in the same order, and
             // a monitor must be selected first. With nothing selected, SelectedIndex is -1 and the
@@ -377,7 +375,7 @@ namespace WelmeTo
             // position in the layout list, so it must stay within 0 to 14. Setting SelectedIndex
             // here to a different value raises SelectionChanged, which runs
             // SplitScreen_partition_changed just as a user pick would.
-            comboBox_ScreenPartitionSetting.SelectedIndex = Convert.ToInt32(ScreenSplit_Partition[monitor_index]);
+            comboBox_ScreenPartitionSetting.SelectedIndex = Convert.ToInt32(ScreenSplit_Partition[comboBox_list_model.SelectedIndex]);
         }
 
 

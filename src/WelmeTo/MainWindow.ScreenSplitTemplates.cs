@@ -527,7 +527,7 @@ namespace WelmeTo
         {
             if (act_control == null)
                 return;
-            if ((sender != act_control))
+            if (sender != act_control)
                 return;
 
             //if the border move on by customize, template setting 
@@ -682,7 +682,7 @@ namespace WelmeTo
         {
             if (act_control_2 == null)
                 return;
-            if ((sender != act_control_2))
+            if (sender != act_control_2)
                 return;
 
             //if the border move on by customize, template setting 
@@ -780,7 +780,7 @@ namespace WelmeTo
         {
             if (act_control == null)
                 return;
-            if ((sender != act_control))
+            if (sender != act_control)
                 return;
 
             //if the border move on by customize, template setting 

@@ -115,13 +115,7 @@ namespace WelmeTo
                     // initialised, so a handle from the last selection is not left open.
                     AlririoMCCS_API.FreePhysicalMonitor();  //---Free Monitor info
 
-                    // The elapsed time is computed but never read below, so removing these two
-                    // lines does not change behaviour.
-                    DateTime TstartTime = DateTime.Now;
-
                     MCCS_status = AlririoMCCS_API.init_MCCS(monitorSelect, Curr_DeviceName, curr_Device_IsCloneMode, curr_Device_Clone_index);//--- Init MCCS
-
-                     var Time = (DateTime.Now - TstartTime).TotalMilliseconds.ToString();
 
                     
                     if (MCCS_status)
@@ -393,7 +387,7 @@ namespace WelmeTo
             fd.Filter = "Executable File|*.exe";
             if (fd.ShowDialog() == true)
             {
-                string appName = fd.SafeFileName.ToString();
+                string appName = fd.SafeFileName;
                 string appPath = fd.FileName;
 
                 System.Diagnostics.FileVersionInfo version_info = System.Diagnostics.FileVersionInfo.GetVersionInfo(appPath);

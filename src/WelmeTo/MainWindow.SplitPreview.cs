@@ -26,7 +26,7 @@ namespace WelmeTo
     {
         private void Custom_move_Vertical_2(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            if (act_control_2 != null && act_control_2 == (sender as System.Windows.Forms.Control))
+            if (act_control_2 != null && act_control_2 == sender)
             {
 
                 // The template settings are refreshed before each move step so the limits and area

@@ -91,8 +91,7 @@ namespace WelmeTo
 
             InitializeComponent();
 
-            List<string> Startup_Type_Define = Partition_Type_Define();
-            comboBox_ScreenPartitionSetting.ItemsSource = Startup_Type_Define;
+            comboBox_ScreenPartitionSetting.ItemsSource = Partition_Type_Define();
 
             System.Array.Clear(ScreenSplit_Partition, 0, ScreenSplit_Partition.Length);
             
@@ -145,12 +144,8 @@ namespace WelmeTo
 
             this.Closed += MainWindow_Closed;
 
-            DateTime start = DateTime.Now;
-
             /* Detect all current monitor information include device ID, resolution, screen position, ...*/
             Detect_Current_Monitor_Info();
-
-            string timeInterval = (DateTime.Now - start).TotalMilliseconds.ToString();
 
             // AppSync is initialized before the tray icon is configured. The icon and its Exit
             // item then exist for the rest of the run.
@@ -555,8 +550,7 @@ namespace WelmeTo
             // If the resource is missing, the label keeps its previous text.
             if (this.Resources["On_withHotKey"] != null)
             {                
-                string CurrentLanguage = this.Resources["On_withHotKey"].ToString();
-                label_ScreenSplit_OnOff.Content = CurrentLanguage;
+                label_ScreenSplit_OnOff.Content = this.Resources["On_withHotKey"].ToString();
             }
         }
 
@@ -572,8 +566,7 @@ namespace WelmeTo
 
             if (this.Resources["Off_withHotKey"] != null)
             {
-                string CurrentLanguage = this.Resources["Off_withHotKey"].ToString();
-                label_ScreenSplit_OnOff.Content = CurrentLanguage;
+                label_ScreenSplit_OnOff.Content = this.Resources["Off_withHotKey"].ToString();
             }
         }
 
@@ -675,8 +668,6 @@ namespace WelmeTo
         private IntPtr Alririo_WndProc(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
         {
             BelveZa.Alririo_Class.WindowsMessage_Define.WindowMessage message = (BelveZa.Alririo_Class.WindowsMessage_Define.WindowMessage)msg;
-            
-            int wpara = (int)wParam.ToInt64();
             
             // A display change closes the setting window and the main page, re-reads the monitors,
             // then sets every split zone back to none. Zones chosen for the old layout would not

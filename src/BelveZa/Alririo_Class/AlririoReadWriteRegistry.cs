@@ -435,8 +435,7 @@ namespace  BelveZa.Alririo_Class
                                         // drop the entry.
                                         if (strIconPath != null)
                                         {
-                                            var retval = new Retrival_AppIcon(strIconPath);
-                                            iconImageSource = retval.Icon;
+                                            iconImageSource = new Retrival_AppIcon(strIconPath).Icon;
                                             
                                         }
                                             else

@@ -689,7 +689,7 @@ namespace BelveZa.Page
 
                 label_Gamma.Opacity = 1;
                 label_Gamma.IsEnabled = true;
-                radioButton_gamma18.IsEnabled = true; ;
+                radioButton_gamma18.IsEnabled = true;
                 radioButton_gamma22.IsEnabled = true;
                 radioButton_gamma24.IsEnabled = true;
                 radioButton_gamma26.IsEnabled = true;
@@ -741,7 +741,7 @@ namespace BelveZa.Page
                 radioButton_gamma22.IsChecked = true;
                 radioButton_gamma24.IsChecked = false;
                 radioButton_gamma26.IsChecked = false;
-                radioButton_gamma18.IsEnabled = false; ;
+                radioButton_gamma18.IsEnabled = false;
                 radioButton_gamma22.IsEnabled = false;
                 radioButton_gamma24.IsEnabled = false;
                 radioButton_gamma26.IsEnabled = false;
@@ -1634,7 +1634,7 @@ namespace BelveZa.Page
         {
             if (label_volume_value != null)
             {
-                label_volume_value.Content = ((uint)slider_volume.Value);
+                label_volume_value.Content = (uint)slider_volume.Value;
                 if (IsQueryMode == false)
                 {
                     AlririoMCCS_API.Monitor_SET_SPK_Volume((uint)slider_volume.Value);

@@ -67,7 +67,7 @@ namespace BelveZa.Page
 
             if (versionInfo.FileVersion != null)
             {
-                 SW_verion.Content = versionInfo.FileVersion.ToString(); //版本号 
+                 SW_verion.Content = versionInfo.FileVersion; //版本号 
             }
             else
             {
@@ -162,13 +162,8 @@ namespace BelveZa.Page
             }
             else
             {
-                DateTime Stime_test = System.DateTime.Now;
-
                 AlririoMCCS_API.Monitor_Get_VCP_Support_List();
                 cur_SN = start_get_22_digital_number();
-
-                DateTime Etime_test = System.DateTime.Now;
-                string testtime = (Etime_test - Stime_test).TotalMilliseconds.ToString();
             }
 
         }
@@ -603,8 +598,6 @@ namespace BelveZa.Page
         /// </summary>
         private string start_get_22_digital_number()
         {
-            DateTime Stime_test = System.DateTime.Now;
-
             string MCCS_Cur_Val_str = "";
             string MCCS_Max_Val_str = "";
             string MCCS_Cur_Val_ascii = "";
@@ -642,8 +635,6 @@ namespace BelveZa.Page
                     else { return "00000000"; }
                 }
             }
-            DateTime Etime_test = System.DateTime.Now;
-            string testtime = (Etime_test - Stime_test).TotalMilliseconds.ToString();
             // Six reads that each add up to four characters give at most 24. Only an exact
             // 22-character result counts as a serial, and anything else becomes the "00000000"
             // placeholder that Set_Information_Location hides.
