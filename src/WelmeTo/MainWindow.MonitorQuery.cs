@@ -262,10 +262,10 @@ namespace WelmeTo
                 // Only bits 0 to 8 are read, and any higher bits in supportedValue are ignored.
                 // The list is rebuilt on every successful query, so no slot keeps a value from an
                 // earlier monitor.
-                Alririo_DisplayMode_supprt_list = new int[9];
+                Alririo_DisplayMode_supprt_list = new int[Max_Support_Display_mode];
                 int bitMask;
 
-                for (int i = 0; i < 9; i++)
+                for (int i = 0; i < Max_Support_Display_mode; i++)
                 {
                     Alririo_DisplayMode_supprt_list[i] = 0;
                     // Bit i of supportedValue marks mode slot i as supported, so Math.Pow(2, i)
@@ -619,60 +619,60 @@ namespace WelmeTo
                 // their own order here and do not match the bit positions of the support mask.
                 // Values above 13, or a failed read, use the no-mode handler.
                 current_display_mode_VCPCode = MCCS_Cur;
-                if (MCCS_Cur == 0u)
+                if (MCCS_Cur == (uint)DISPLAY_MODE.USER)
                 {
                     //set User button UI
                     set_user_button_UI();
                 }
-                else if (MCCS_Cur == 5u)
+                else if (MCCS_Cur == (uint)DISPLAY_MODE.ACTION)
                 {
                     set_game1_button_UI();
                 }
-                else if (MCCS_Cur == 6u)
+                else if (MCCS_Cur == (uint)DISPLAY_MODE.RACING)
                 {
                     set_game2_button_UI();
                 }
-                else if (MCCS_Cur == 7u)
+                else if (MCCS_Cur == (uint)DISPLAY_MODE.SPORTS)
                 {
                     set_game3_button_UI();
                 }
-                else if (MCCS_Cur == 1u)
+                else if (MCCS_Cur == (uint)DISPLAY_MODE.STANDARD)
                 {
                     set_standard_button_UI();
                 }
-                else if (MCCS_Cur == 2u)
+                else if (MCCS_Cur == (uint)DISPLAY_MODE.ECO)
                 {
                     set_ECO_button_UI();
                 }
-                else if (MCCS_Cur == 3u)
+                else if (MCCS_Cur == (uint)DISPLAY_MODE.GRAPHICS)
                 {
                     set_graphic_button_UI();
                 }
-                else if (MCCS_Cur == 4u)
+                else if (MCCS_Cur == (uint)DISPLAY_MODE.MOVIE)
                 {
                     set_movie_button_UI();
                 }
-                else if (MCCS_Cur == 8u)
+                else if (MCCS_Cur == (uint)DISPLAY_MODE.ADOBERGB)
                 {
                     set_AdobeRGB_button_UI();
                 }
-                else if (MCCS_Cur == 9u)
+                else if (MCCS_Cur == (uint)DISPLAY_MODE.SRGB)
                 {
                     set_sRGB_button_UI();
                 }
-                else if (MCCS_Cur == 10u)
+                else if (MCCS_Cur == (uint)DISPLAY_MODE.REC_709)
                 {
                     set_Rec709_button_UI();
                 }
-                else if (MCCS_Cur == 11u)
+                else if (MCCS_Cur == (uint)DISPLAY_MODE.HDR)
                 {
                     set_HDR_button_UI();
                 }
-                else if (MCCS_Cur == 12u)
+                else if (MCCS_Cur == (uint)DISPLAY_MODE.READING)
                 {
                     set_Reading_button_UI();
                 }
-                else if (MCCS_Cur == 13u)
+                else if (MCCS_Cur == (uint)DISPLAY_MODE.DARKROOM)
                 {
                     set_Darkroom_button_UI();
                 }

@@ -346,22 +346,22 @@ namespace WelmeTo
         {
             if (e.Key == System.Windows.Input.Key.Escape)
             {
-                if (current_display_mode_VCPCode == 5)
+                if (current_display_mode_VCPCode == (uint)DISPLAY_MODE.ACTION)
                 {
                     hide_game1_expender();
                     this.button_mode1.SetResourceReference(System.Windows.Controls.Control.BackgroundProperty, "Game1_press");
                 }
-                else if (current_display_mode_VCPCode == 6)
+                else if (current_display_mode_VCPCode == (uint)DISPLAY_MODE.RACING)
                 {
                     hide_game2_expender();
                     this.button_mode2.SetResourceReference(System.Windows.Controls.Control.BackgroundProperty, "Game2_press");
                 }
-                else if (current_display_mode_VCPCode == 7)
+                else if (current_display_mode_VCPCode == (uint)DISPLAY_MODE.SPORTS)
                 {
                     hide_game3_expender();
                     this.button_mode3.SetResourceReference(System.Windows.Controls.Control.BackgroundProperty, "Game3_press");
                 }
-                else if (current_display_mode_VCPCode == 0)
+                else if (current_display_mode_VCPCode == (uint)DISPLAY_MODE.USER)
                 {
                     hide_user_expender();
                     this.button_mode4.SetResourceReference(System.Windows.Controls.Control.BackgroundProperty, "User_press");

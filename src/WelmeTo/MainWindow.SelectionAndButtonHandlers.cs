@@ -646,8 +646,8 @@ namespace WelmeTo
             // The number passed here is stored in current_display_mode_VCPCode even when the set
             // call fails. The stored value therefore records the last request, not a confirmed
             // mode.
-            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode(5);
-            current_display_mode_VCPCode = 5;
+            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode((uint)DISPLAY_MODE.ACTION);
+            current_display_mode_VCPCode = (uint)DISPLAY_MODE.ACTION;
         }
         private void button_game2_Click(object sender, RoutedEventArgs e)
         {
@@ -661,9 +661,9 @@ namespace WelmeTo
 
             set_game2_button_UI();
 
-            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode(6);
+            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode((uint)DISPLAY_MODE.RACING);
 
-            current_display_mode_VCPCode = 6;
+            current_display_mode_VCPCode = (uint)DISPLAY_MODE.RACING;
         }
 
         private void button_game3_Click(object sender, RoutedEventArgs e)
@@ -677,9 +677,9 @@ namespace WelmeTo
             }
             set_game3_button_UI();
 
-            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode(7);
+            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode((uint)DISPLAY_MODE.SPORTS);
 
-            current_display_mode_VCPCode = 7;
+            current_display_mode_VCPCode = (uint)DISPLAY_MODE.SPORTS;
         }
 
         private void button_mode10_sRGB_Click(object sender, RoutedEventArgs e)
@@ -694,9 +694,9 @@ namespace WelmeTo
             set_sRGB_button_UI();
 
             // Both sRGB buttons send 9. The Reading mode below uses 12, not 13.
-            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode(9);
+            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode((uint)DISPLAY_MODE.SRGB);
 
-            current_display_mode_VCPCode = 9;
+            current_display_mode_VCPCode = (uint)DISPLAY_MODE.SRGB;
         }
 
         private void button_mode13_reading_Click(object sender, RoutedEventArgs e)
@@ -710,9 +710,9 @@ namespace WelmeTo
             }
             set_Reading_button_UI();
 
-            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode(12);
+            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode((uint)DISPLAY_MODE.READING);
 
-            current_display_mode_VCPCode = 12;
+            current_display_mode_VCPCode = (uint)DISPLAY_MODE.READING;
         }
 
         private void button_mode14_darkroom_Click(object sender, RoutedEventArgs e)
@@ -726,9 +726,9 @@ namespace WelmeTo
             }
             set_Darkroom_button_UI();
 
-            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode(13);
+            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode((uint)DISPLAY_MODE.DARKROOM);
 
-            current_display_mode_VCPCode = 13;
+            current_display_mode_VCPCode = (uint)DISPLAY_MODE.DARKROOM;
         }
         private void button_mode9_AdobeRGB_Click(object sender, RoutedEventArgs e)
         {
@@ -741,9 +741,9 @@ namespace WelmeTo
             }
             set_AdobeRGB_button_UI();
 
-            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode(8);
+            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode((uint)DISPLAY_MODE.ADOBERGB);
 
-            current_display_mode_VCPCode = 8;
+            current_display_mode_VCPCode = (uint)DISPLAY_MODE.ADOBERGB;
         }
 
         private void button_mode10_sRGB2_Click(object sender, RoutedEventArgs e)
@@ -757,9 +757,9 @@ namespace WelmeTo
             }
             set_sRGB_button_UI();
 
-            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode(9);
+            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode((uint)DISPLAY_MODE.SRGB);
 
-            current_display_mode_VCPCode = 9;
+            current_display_mode_VCPCode = (uint)DISPLAY_MODE.SRGB;
         }
 
         private void button_mode11_Rec709_Click(object sender, RoutedEventArgs e)
@@ -773,9 +773,9 @@ namespace WelmeTo
             }
             set_Rec709_button_UI();
 
-            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode(10);
+            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode((uint)DISPLAY_MODE.REC_709);
 
-            current_display_mode_VCPCode = 10;
+            current_display_mode_VCPCode = (uint)DISPLAY_MODE.REC_709;
         }
         private void button_mode12_HDR_Click(object sender, RoutedEventArgs e)
         {
@@ -788,9 +788,9 @@ namespace WelmeTo
             }
             set_HDR_button_UI();
 
-            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode(11);
+            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode((uint)DISPLAY_MODE.HDR);
 
-            current_display_mode_VCPCode = 11;
+            current_display_mode_VCPCode = (uint)DISPLAY_MODE.HDR;
         }
         private void button_User_Click(object sender, RoutedEventArgs e)
         {
@@ -804,9 +804,9 @@ namespace WelmeTo
             set_user_button_UI();
 
             // User mode is 0. It is the only mode value equal to the default of an int field.
-            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode(0);
+            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode((uint)DISPLAY_MODE.USER);
 
-            current_display_mode_VCPCode = 0;
+            current_display_mode_VCPCode = (uint)DISPLAY_MODE.USER;
         }
         private void button_Standard_Click(object sender, RoutedEventArgs e)
         {
@@ -820,9 +820,9 @@ namespace WelmeTo
 
             set_standard_button_UI();
 
-            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode(1);
+            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode((uint)DISPLAY_MODE.STANDARD);
 
-            current_display_mode_VCPCode = 1;
+            current_display_mode_VCPCode = (uint)DISPLAY_MODE.STANDARD;
         }
 
         private void button_ECO_Click(object sender, RoutedEventArgs e)
@@ -836,9 +836,9 @@ namespace WelmeTo
             }
             set_ECO_button_UI();
 
-            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode(2);
+            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode((uint)DISPLAY_MODE.ECO);
 
-            current_display_mode_VCPCode = 2;
+            current_display_mode_VCPCode = (uint)DISPLAY_MODE.ECO;
         }
 
         private void button_graphic_Click(object sender, RoutedEventArgs e)
@@ -852,9 +852,9 @@ namespace WelmeTo
             }
             set_graphic_button_UI();
 
-            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode(3);
+            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode((uint)DISPLAY_MODE.GRAPHICS);
 
-            current_display_mode_VCPCode = 3;
+            current_display_mode_VCPCode = (uint)DISPLAY_MODE.GRAPHICS;
         }
 
         private void button_Movie_Click(object sender, RoutedEventArgs e)
@@ -868,9 +868,9 @@ namespace WelmeTo
             }
             set_movie_button_UI();
 
-            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode(4);
+            MCCS_status = AlririoMCCS_API.Monitor_Set_DisplayMode((uint)DISPLAY_MODE.MOVIE);
 
-            current_display_mode_VCPCode = 4;
+            current_display_mode_VCPCode = (uint)DISPLAY_MODE.MOVIE;
         }
         #endregion
 

@@ -38,10 +38,10 @@ namespace BelveZa.Page
         private const int DelayTime_of_RGBGain_1080P = 100;
         private const int DelayTime_of_GetEachItem_ForRalrivo = 150;
 
-        public static int DelayTime_of_SetMode = 250;
-        public static int DelayTime_of_SetEachItem = 300;
-        public static int DelayTime_of_GetEachItem = 200;
-        public static int DelayTime_of_RGBGain = 100;
+        public static int DelayTime_of_SetMode = DelayTime_of_SetMode_1080P;
+        public static int DelayTime_of_SetEachItem = DelayTime_of_SetEachItem_1080P;
+        public static int DelayTime_of_GetEachItem = DelayTime_of_GetEachItem_1080P;
+        public static int DelayTime_of_RGBGain = DelayTime_of_RGBGain_1080P;
         /// <summary>
         /// This static initializer copies the value of DelayTime_of_GetEachItem when the class is
         /// loaded (200). After that it changes only on the special-model branch in the constructor.
@@ -137,18 +137,18 @@ namespace BelveZa.Page
 
             if (IsSpecialModel)
             {
-                DelayTime_of_SetMode = 250;
-                DelayTime_of_SetEachItem = 350;
-                DelayTime_of_GetEachItem = 350;
-                DelayTime_of_RGBGain = 100;
+                DelayTime_of_SetMode = DelayTime_of_SetMode_4K;
+                DelayTime_of_SetEachItem = DelayTime_of_SetEachItem_4K;
+                DelayTime_of_GetEachItem = DelayTime_of_GetEachItem_4K;
+                DelayTime_of_RGBGain = DelayTime_of_RGBGain_4K;
                 DelayTime_of_GetEachItem_forExport = DelayTime_of_GetEachItem_ForRalrivo;
             }
             else
             {
-                DelayTime_of_SetMode = 250;
-                DelayTime_of_SetEachItem = 300;
-                DelayTime_of_GetEachItem = 200;
-                DelayTime_of_RGBGain = 100;
+                DelayTime_of_SetMode = DelayTime_of_SetMode_1080P;
+                DelayTime_of_SetEachItem = DelayTime_of_SetEachItem_1080P;
+                DelayTime_of_GetEachItem = DelayTime_of_GetEachItem_1080P;
+                DelayTime_of_RGBGain = DelayTime_of_RGBGain_1080P;
             }
 
             // The resource dictionary is merged before SetTargerDisplayMode_Language, which looks
@@ -197,98 +197,98 @@ namespace BelveZa.Page
             /////////////////////////////////////////////
             ///Select display mode預設文字多語系
             /////////////////////////////////////////////
-            if (restore_DisplayMmdoe == 0x00)//User Mode
+            if (restore_DisplayMmdoe == (int)DISPLAY_MODE.USER)
             {
                 if (Resources["TargetDisplayMode_User"] != null)
                 {
                     label_ApplyDisplayMode.Content = Resources["TargetDisplayMode_User"].ToString();
                 }
             }
-            else if (restore_DisplayMmdoe == 0x05)
+            else if (restore_DisplayMmdoe == (int)DISPLAY_MODE.ACTION)
             {
                 if (Resources["TargetDisplayMode_Game1"] != null)
                 {
                     label_ApplyDisplayMode.Content = Resources["TargetDisplayMode_Game1"].ToString();
                 }
             }
-            else if (restore_DisplayMmdoe == 0x06)
+            else if (restore_DisplayMmdoe == (int)DISPLAY_MODE.RACING)
             {
                 if (Resources["TargetDisplayMode_Game2"] != null)
                 {
                     label_ApplyDisplayMode.Content = Resources["TargetDisplayMode_Game2"].ToString();
                 }
             }
-            else if (restore_DisplayMmdoe == 0x07)
+            else if (restore_DisplayMmdoe == (int)DISPLAY_MODE.SPORTS)
             {
                 if (Resources["TargetDisplayMode_Game3"] != null)
                 {
                     label_ApplyDisplayMode.Content = Resources["TargetDisplayMode_Game3"].ToString();
                 }
             }
-            else if (restore_DisplayMmdoe == 0x01)
+            else if (restore_DisplayMmdoe == (int)DISPLAY_MODE.STANDARD)
             {
                 if (Resources["TargetDisplayMode_Standard"] != null)
                 {
                     label_ApplyDisplayMode.Content = Resources["TargetDisplayMode_Standard"].ToString();
                 }
             }
-            else if (restore_DisplayMmdoe == 0x02)
+            else if (restore_DisplayMmdoe == (int)DISPLAY_MODE.ECO)
             {
                 if (Resources["TargetDisplayMode_ECO"] != null)
                 {
                     label_ApplyDisplayMode.Content = Resources["TargetDisplayMode_ECO"].ToString();
                 }
             }
-            else if (restore_DisplayMmdoe == 0x03)
+            else if (restore_DisplayMmdoe == (int)DISPLAY_MODE.GRAPHICS)
             {
                 if (Resources["TargetDisplayMode_Graphic"] != null)
                 {
                     label_ApplyDisplayMode.Content = Resources["TargetDisplayMode_Graphic"].ToString();
                 }
             }
-            else if (restore_DisplayMmdoe == 0x04)
+            else if (restore_DisplayMmdoe == (int)DISPLAY_MODE.MOVIE)
             {
                 if (Resources["TargetDisplayMode_Movie"] != null)
                 {
                     label_ApplyDisplayMode.Content = Resources["TargetDisplayMode_Movie"].ToString();
                 }
             }
-            else if (restore_DisplayMmdoe == 0x08)
+            else if (restore_DisplayMmdoe == (int)DISPLAY_MODE.ADOBERGB)
             {
                 if (Resources["TargetDisplayMode_AdobeRGB"] != null)
                 {
                     label_ApplyDisplayMode.Content = Resources["TargetDisplayMode_AdobeRGB"].ToString();
                 }
             }
-            else if (restore_DisplayMmdoe == 0x09)
+            else if (restore_DisplayMmdoe == (int)DISPLAY_MODE.SRGB)
             {
                 if (Resources["TargetDisplayMode_sRGB"] != null)
                 {
                     label_ApplyDisplayMode.Content = Resources["TargetDisplayMode_sRGB"].ToString();
                 }
             }
-            else if (restore_DisplayMmdoe == 0x0A)
+            else if (restore_DisplayMmdoe == (int)DISPLAY_MODE.REC_709)
             {
                 if (Resources["TargetDisplayMode_REC709"] != null)
                 {
                     label_ApplyDisplayMode.Content = Resources["TargetDisplayMode_REC709"].ToString();
                 }
             }
-            else if (restore_DisplayMmdoe == 0x0B)
+            else if (restore_DisplayMmdoe == (int)DISPLAY_MODE.HDR)
             {
                 if (Resources["TargetDisplayMode_HDR"] != null)
                 {
                     label_ApplyDisplayMode.Content = Resources["TargetDisplayMode_HDR"].ToString();
                 }
             }
-            else if (restore_DisplayMmdoe == 0x0C)
+            else if (restore_DisplayMmdoe == (int)DISPLAY_MODE.READING)
             {
                 if (Resources["TargetDisplayMode_Reading"] != null)
                 {
                     label_ApplyDisplayMode.Content = Resources["TargetDisplayMode_Reading"].ToString();
                 }
             }
-            else if (restore_DisplayMmdoe == 0x0D)
+            else if (restore_DisplayMmdoe == (int)DISPLAY_MODE.DARKROOM)
             {
                 if (Resources["TargetDisplayMode_RarkRoom"] != null)
                 {
@@ -343,7 +343,7 @@ namespace BelveZa.Page
                 QueryUIProfile.Brightness.IsSupport = AlririoMCCS_API.Monitor_GET_Brightness(ref MCCS_Min_Val, ref MCCS_Cur_Val, ref MCCS_Max_Val);
                 // HDR (0x0B) hides brightness. HDR, Rec709 (0x0A) and AdobeRGB (0x08) also hide
                 // contrast, blue light, black boost, gamma and colour temperature.
-                if ( restore_DisplayMmdoe == 0x0B )  // HDR Mode, ignore Brightness option
+                if (restore_DisplayMmdoe == (int)DISPLAY_MODE.HDR)  // ignore Brightness option
                     QueryUIProfile.Brightness.IsSupport = false;
                 if (QueryUIProfile.Brightness.IsSupport)
                 {
@@ -353,7 +353,7 @@ namespace BelveZa.Page
                 Thread.Sleep(DelayTime_of_GetEachItem);
                 if (background_QuerryMCCSforUI.CancellationPending == true) { e.Cancel = true; return; }
                 QueryUIProfile.Contrast.IsSupport = AlririoMCCS_API.Monitor_GET_Contrast(ref MCCS_Min_Val, ref MCCS_Cur_Val, ref MCCS_Max_Val);
-                if (restore_DisplayMmdoe == 0x0B || restore_DisplayMmdoe == 0x0A || restore_DisplayMmdoe == 0x08)  // HDR Mode ＆ Rec709 Mode ＆ AdobeRGB Mode, ignore Contrast option
+                if (restore_DisplayMmdoe == (int)DISPLAY_MODE.HDR || restore_DisplayMmdoe == (int)DISPLAY_MODE.REC_709 || restore_DisplayMmdoe == (int)DISPLAY_MODE.ADOBERGB)  // ignore Contrast option
                     QueryUIProfile.Contrast.IsSupport = false;
                 if (QueryUIProfile.Contrast.IsSupport)
                 {
@@ -378,7 +378,7 @@ namespace BelveZa.Page
 
                 // Skipped items also skip their pause, so HDR, Rec709 and AdobeRGB modes finish
                 // the query sooner.
-                if (restore_DisplayMmdoe == 0x0B || restore_DisplayMmdoe == 0x0A || restore_DisplayMmdoe == 0x08)  // HDR Mode ＆ Rec709 Mode ＆ AdobeRGB Mode, ignore Blue_light option
+                if (restore_DisplayMmdoe == (int)DISPLAY_MODE.HDR || restore_DisplayMmdoe == (int)DISPLAY_MODE.REC_709 || restore_DisplayMmdoe == (int)DISPLAY_MODE.ADOBERGB)  // ignore Blue_light option
                     QueryUIProfile.BlueLight_Level.IsSupport = false;
                 else
                 {
@@ -392,7 +392,7 @@ namespace BelveZa.Page
                 }
 
 
-                if (restore_DisplayMmdoe == 0x0B || restore_DisplayMmdoe == 0x0A || restore_DisplayMmdoe == 0x08)  // HDR Mode ＆ Rec709 Mode ＆ AdobeRGB Mode, ignore Blackboost option
+                if (restore_DisplayMmdoe == (int)DISPLAY_MODE.HDR || restore_DisplayMmdoe == (int)DISPLAY_MODE.REC_709 || restore_DisplayMmdoe == (int)DISPLAY_MODE.ADOBERGB)  // ignore Blackboost option
                     QueryUIProfile.BlackBoost.IsSupport = false;
                 else
                 {
@@ -406,7 +406,7 @@ namespace BelveZa.Page
                 }
 
 
-                if (restore_DisplayMmdoe == 0x0B || restore_DisplayMmdoe == 0x0A || restore_DisplayMmdoe == 0x08)  // HDR Mode ＆ Rec709 Mode ＆  AdobeRGB Mode, ignore Gamma option
+                if (restore_DisplayMmdoe == (int)DISPLAY_MODE.HDR || restore_DisplayMmdoe == (int)DISPLAY_MODE.REC_709 || restore_DisplayMmdoe == (int)DISPLAY_MODE.ADOBERGB)  // ignore Gamma option
                     QueryUIProfile.Gamma.IsSupport = false;
                 else
                 {
@@ -419,7 +419,7 @@ namespace BelveZa.Page
                     QueryUIProfile.Gamma.value = MCCS_Cur_Val;
                 }
 
-                if (restore_DisplayMmdoe == 0x0B || restore_DisplayMmdoe == 0x0A || restore_DisplayMmdoe == 0x08)  // HDR Mode ＆ Rec709 Mode ＆ AdobeRGB Mode, ignore ColorTemp option
+                if (restore_DisplayMmdoe == (int)DISPLAY_MODE.HDR || restore_DisplayMmdoe == (int)DISPLAY_MODE.REC_709 || restore_DisplayMmdoe == (int)DISPLAY_MODE.ADOBERGB)  // ignore ColorTemp option
                     QueryUIProfile.ColorTemp.IsSupport = false;
                 else
                 {
@@ -500,7 +500,7 @@ namespace BelveZa.Page
                 slider_brightness.IsEnabled = false;
                 // In HDR mode brightness was forced to unsupported during the query, so the greyed
                 // slider shows 100 instead of 0.
-                if (restore_DisplayMmdoe == 0x0B)   // HDR Mode, set Brightness to 100
+                if (restore_DisplayMmdoe == (int)DISPLAY_MODE.HDR)   // set Brightness to 100
                 {
                     slider_brightness.Value = 100;
                     label_Brightness_value.Content = "100";
@@ -747,7 +747,7 @@ namespace BelveZa.Page
                 radioButton_gamma26.IsEnabled = false;
                 // In Rec709 mode gamma was forced to unsupported, and the greyed group shows 2.4
                 // instead of the default 2.2.
-                if (restore_DisplayMmdoe == 0x0A)   // Rec709 Mode, set Gamma to 2.4
+                if (restore_DisplayMmdoe == (int)DISPLAY_MODE.REC_709)   // set Gamma to 2.4
                 {
                     radioButton_gamma22.IsChecked = false;
                     radioButton_gamma24.IsChecked = true;
@@ -1192,7 +1192,7 @@ namespace BelveZa.Page
         /// </summary>
         public void FactoryReset_monitor_setting()
         {
-            if (restore_DisplayMmdoe != 0x00)
+            if (restore_DisplayMmdoe != (int)DISPLAY_MODE.USER)
             {
                 AlririoMCCS_API.Monitor_Set_DisplayMode((uint)restore_DisplayMmdoe);
                 Thread.Sleep(AdvanceSetting.DelayTime_of_SetMode);
@@ -1352,7 +1352,7 @@ namespace BelveZa.Page
         /// </summary>
         public void Reback_monitor_setting()
         {
-            if (restore_DisplayMmdoe != 0x00)
+            if (restore_DisplayMmdoe != (int)DISPLAY_MODE.USER)
             {
                 AlririoMCCS_API.Monitor_Set_DisplayMode((uint)restore_DisplayMmdoe);
                 Thread.Sleep(AdvanceSetting.DelayTime_of_SetMode);
@@ -1956,14 +1956,14 @@ namespace BelveZa.Page
             // 17 or 18), a pause of DelayTime_of_SetMode, then the mode itself, which makes the
             // monitor re-read its VCP values. Modes 11, 10 and 8 are only re-selected once; every
             // other mode gets no re-select at all.
-            if( restore_DisplayMmdoe == 5 || restore_DisplayMmdoe == 6 || restore_DisplayMmdoe == 7)
+            if( restore_DisplayMmdoe == (int)DISPLAY_MODE.ACTION || restore_DisplayMmdoe == (int)DISPLAY_MODE.RACING || restore_DisplayMmdoe == (int)DISPLAY_MODE.SPORTS)
             {
                 // Force monitor to sync VCP value
                 AlririoMCCS_API.Monitor_Set_DisplayMode((uint)(restore_DisplayMmdoe + 11));
                 Thread.Sleep(DelayTime_of_SetMode);
                 AlririoMCCS_API.Monitor_Set_DisplayMode((uint)restore_DisplayMmdoe);
             }
-            else if (restore_DisplayMmdoe == 11 || restore_DisplayMmdoe == 10 || restore_DisplayMmdoe == 8)
+            else if (restore_DisplayMmdoe == (int)DISPLAY_MODE.HDR || restore_DisplayMmdoe == (int)DISPLAY_MODE.REC_709 || restore_DisplayMmdoe == (int)DISPLAY_MODE.ADOBERGB)
             {
                 // Force monitor to sync VCP value
                 AlririoMCCS_API.Monitor_Set_DisplayMode((uint)restore_DisplayMmdoe);
@@ -2385,7 +2385,7 @@ namespace BelveZa.Page
                         // is sent 16, then after DelayTime_of_SetMode it is sent 5 again. It runs
                         // only after every item has been written, so the re-read picks up the
                         // imported values.
-                        if(DisplayMode == 0x05 || DisplayMode == 0x06 || DisplayMode == 0x07)
+                        if(DisplayMode == (int)VisualMode_Enum.Game1 || DisplayMode == (int)VisualMode_Enum.Game2 || DisplayMode == (int)VisualMode_Enum.Game3)
                         {
                             // Force monitor to sync VCP value
                             AlririoMCCS_API.Monitor_Set_DisplayMode((uint)(DisplayMode + 11));
